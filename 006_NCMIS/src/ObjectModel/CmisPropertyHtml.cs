@@ -1,0 +1,44 @@
+using System;
+using System.Runtime.Serialization;
+using System.Xml.Linq;
+
+namespace NCMIS.ObjectModel
+{
+    [DataContract(Name = "propertyHtml", Namespace = NCMIS.OriginalPredefine.Common.CmisCorePrefix)]
+    public class CmisPropertyHtml : CmisProperty
+    {
+        [DataMember(Name = "value")]
+        public String[] Value { get; set; }
+
+        [IgnoreDataMember]
+        public String SingleValue { get { return Value.Length > 0 ? Value[0] : string.Empty; } }
+
+        public override XElement ToXElement()
+        {
+            XNamespace atomNs = NCMIS.OriginalPredefine.Common.CmisCorePrefix;
+            XElement property = null;
+
+            if (this.PropertyDefinitionId != null)
+            {
+                property = new XElement(atomNs + "propertyHtml", new XAttribute("propertyDefinitionId", this.PropertyDefinitionId));
+
+                if (this.Value != null)
+                {
+                    property.Add(new XElement(atomNs + "value", this.Value));
+
+                    if (this.LocalName != null)
+                        property.SetAttributeValue("localName", this.LocalName);
+
+                    if (this.DisplayName != null)
+                        property.SetAttributeValue("displayName", this.DisplayName);
+
+                    if (this.QueryName != null)
+                        property.SetAttributeValue("queryName", this.QueryName);
+                }
+            }
+            
+
+            return property;
+        }
+    }
+}

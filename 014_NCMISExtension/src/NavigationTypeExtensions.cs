@@ -1,0 +1,43 @@
+using Dorneno.Integrations.CMIS.CMISSVCLibrary;
+using NCMIS.ObjectModel;
+using System.Linq;
+
+namespace NCMISExtension
+{
+    public static class NavigationTypeExtensions
+    {
+        public static PathedCmisObjectList ToNCMISEntity(this cmisObjectInFolderListType cmisObjectInFolderListType)
+        {
+            var pathedCmisObjectList = new PathedCmisObjectList()
+            {
+                HasMoreItems = cmisObjectInFolderListType.hasMoreItems,
+                NumItems = cmisObjectInFolderListType.numItems,
+                Objects = cmisObjectInFolderListType.objects.Select(o => o.ToNCMISEntity()).ToArray()
+            };
+            return pathedCmisObjectList;
+        }
+
+        public static PathedCmisObject ToNCMISEntity(this cmisObjectInFolderType cmisObjectInFolderType)
+        {
+            var pathedCmisObject = new PathedCmisObject()
+            {
+                Object = cmisObjectInFolderType.@object.ToNCMISEntity(),
+                RelativePathSegment = cmisObjectInFolderType.pathSegment
+            };
+            return pathedCmisObject;
+        }
+
+        public static PathedCmisObjectContainer ToNCMISEntity(this cmisObjectInFolderContainerType cmisObjectInFolderContainerType)
+        {
+            var pathedCmisObjectContainer = new PathedCmisObjectContainer()
+            {
+                ObjectInFolder = cmisObjectInFolderContainerType.objectInFolder.ToNCMISEntity()
+            };
+
+            if (cmisObjectInFolderContainerType.children != null && cmisObjectInFolderContainerType.children.Any())
+                pathedCmisObjectContainer.Children = cmisObjectInFolderContainerType.children.Select(c => c.ToNCMISEntity()).ToArray();
+
+            return pathedCmisObjectContainer;
+        }
+    }
+}
