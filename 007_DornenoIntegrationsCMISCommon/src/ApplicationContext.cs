@@ -3,7 +3,7 @@ using Dorneno.Integrations.CMIS.Repositories;
 using Dorneno.Integrations.CMIS.WSDataService;
 using log4net;
 using Dorneno.Integrations.DornenoConnect;
-using Dorneno.Integrations.Configuration.AppSettingManager;
+using static Dorneno.Integrations.Configuration.AppSettingManager;
 
 namespace Dorneno.Integrations.CMIS.Common
 {

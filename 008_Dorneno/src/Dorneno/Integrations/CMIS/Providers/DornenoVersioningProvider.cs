@@ -1,6 +1,6 @@
 using Dorneno.Integrations.CMIS.CMISSVCLibrary;
 using Dorneno.Integrations.CMIS.Extension;
-using Dorneno.Integrations.Configuration.AppSettingManager;
+using static Dorneno.Integrations.Configuration.AppSettingManager;
 using Dorneno.Integrations.DornenoConnect;
 using log4net;
 using NCMIS;

@@ -1,7 +1,7 @@
 using Dorneno.Integrations.CMIS.CMISWSLibrary;
 using Dorneno.Integrations.CMIS.CMISWSLibrary.InquiriesWS;
 using Dorneno.Integrations.CMIS.Common;
-using Dorneno.Integrations.Configuration.AppSettingManager;
+using static Dorneno.Integrations.Configuration.AppSettingManager;
 using Dorneno.Integrations.ConnectWrapper;
 using Dorneno.Integrations.DornenoConnect;
 using Dorneno.Integrations.DornenoConnect.Helpers;
