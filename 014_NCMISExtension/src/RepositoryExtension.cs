@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Linq;
 using NCMIS.Produce;
 using NCMIS.ObjectModel.MetaData;
-using NCMIS.ObjectModel.Produce;
 
 
 namespace NCMISExtension

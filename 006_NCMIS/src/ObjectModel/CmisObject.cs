@@ -3,7 +3,6 @@ using System.Runtime.Serialization;
 using System.Xml.Linq;
 using NCMIS.AccessControl;
 using NCMIS.ObjectModel.MetaData;
-using NCMIS.StringConstants;
 
 namespace NCMIS.ObjectModel
 {

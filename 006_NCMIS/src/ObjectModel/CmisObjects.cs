@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Runtime.Serialization;
 using NCMIS.ObjectModel.MetaData;
 using NCMIS.ObjectModel;
-using NCMIS.StringConstants;
 
 namespace NCMIS.ObjectModel
 {

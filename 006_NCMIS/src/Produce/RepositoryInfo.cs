@@ -1,7 +1,6 @@
 using System;
 using System.Runtime.Serialization;
 using NCMIS.ObjectModel.MetaData;
-using NCMIS.ServiceModel.Behaviours;
 
 namespace NCMIS.Produce
 {

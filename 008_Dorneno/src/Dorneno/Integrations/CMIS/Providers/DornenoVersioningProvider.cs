@@ -7,7 +7,6 @@ using NCMIS;
 using NCMIS.AccessControl;
 using NCMIS.ObjectModel;
 using NCMIS.ObjectModel.MetaData;
-using NCMIS.ObjectModel.MetaData.PropertyData;
 using NCMIS.Produce;
 using NCMIS.Provider;
 using NCMISExtension;

@@ -1,10 +1,7 @@
 using Dorneno.Integrations.CMIS.CMISWSLibrary;
-using Dorneno.Integrations.CMIS.CMISWSLibrary.InquiriesWS;
 using Dorneno.Integrations.CMIS.Common;
 using static Dorneno.Integrations.Configuration.AppSettingManager;
-using Dorneno.Integrations.ConnectWrapper;
 using Dorneno.Integrations.DornenoConnect;
-using Dorneno.Integrations.DornenoConnect.Helpers;
 using log4net;
 using System;
 using System.ServiceModel;
