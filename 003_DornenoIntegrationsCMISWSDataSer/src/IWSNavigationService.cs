@@ -7,23 +7,6 @@ namespace Dorneno.Integrations.CMIS.WSDataService
     /// </summary>
     public interface IWSNavigationService
     {
-        #region GetDescendants
-
-        CMISSVC.cmisObjectInFolderContainerType[] GetDescendants(
-                 string folderId,
-                 string depth,
-                 string filter,
-                 bool? includeAllowableActions,
-                 bool includeAllowableActionsSpecified,
-                 CMISSVC.enumIncludeRelationships? includeRelationships,
-                 bool includeRelationshipsSpecified,
-                 string renditionFilter,
-                 bool? includePathSegment,
-                 bool includePathSegmentSpecified,
-                 CMISSVC.cmisExtensionType extension);
-
-        #endregion GetDescendants
-
         #region GetChildren
 
         CMISSVC.cmisObjectInFolderListType GetChildren(
@@ -33,16 +16,6 @@ namespace Dorneno.Integrations.CMIS.WSDataService
              string skipCount);
 
         #endregion GetChildren
-
-        #region GetFolderParent
-
-        CMISSVC.cmisObjectType GetFolderParent(
-            string folderId,
-            string filter,
-            CMISSVC.cmisExtensionType extension);
-            
-        
-        #endregion GetFolderParent
 
         #region GetFolderTree
         CMISSVC.cmisObjectInFolderContainerType[] GetFolderTree(
@@ -59,23 +32,6 @@ namespace Dorneno.Integrations.CMIS.WSDataService
              string filter);
 
         #endregion GetObjectParents
-
-        #region GetCheckedOutDocs
-
-        CMISSVC.cmisObjectListType GetCheckedOutDocs(
-            string folderId,
-             string filter,
-             string orderBy,
-            bool? includeAllowableActions,
-            bool includeAllowableActionsSpecified,
-            CMISSVC.enumIncludeRelationships? includeRelationships,
-            bool includeRelationshipsSpecified,
-            string renditionFilter,
-             string maxItems,
-             string skipCount,
-             CMISSVC.cmisExtensionType extension);
-
-        #endregion GetCheckedOutDocs
 
         CMISSVC.cmisObjectInFolderContainerType GetFolderTree(string folderId, CMISSVC.cmisObjectType cmisObject = null);
 

@@ -31,12 +31,6 @@ namespace Dorneno.Integrations.CMIS.WSDataService
         /// <returns></returns>
         CMISSVC.cmisTypeDefinitionListType GetTypeChildren(string typeId);
         /// <summary>
-        /// Gets the type descendants.
-        /// </summary>
-        /// <param name="typeId">The type id.</param>
-        /// <returns></returns>
-        CMISSVC.cmisTypeContainer[] GetTypeDescendants(string typeId);
-        /// <summary>
         /// Gets the type definition.
         /// </summary>
         /// <param name="typeId">The object ID of the requested object.</param>

@@ -48,7 +48,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             return caseEntity;
         }
 
-        public static InitiatorTypeEnum GetInitiatorType(Entity entity)
+        public static InitiatorTypeEnum GetInitiatorType(this Entity entity)
         {
             InitiatorTypeEnum initiatorType = InitiatorTypeEnum.NONE;
             if (entity.ExtendedProperties != null)

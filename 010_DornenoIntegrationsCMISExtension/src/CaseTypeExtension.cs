@@ -27,7 +27,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             {
                 properties = new cmisPropertiesType
                 {
-                    Items = new[]
+                    Items = new cmisProperty[]
                     {   WSMappingHelper.CreateCmisPropertyAsString(entity,"Identifier"),
                         WSMappingHelper.CreateCmisPropertyAsId(entity, "CASETYPE","DornenoUniqueID"),
                         WSMappingHelper.CreateCmisPropertyBaseTypeId("cmis:folder"),

@@ -76,7 +76,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             return file;
         }
 
-        public static void ToWsFile(cmisObjectType cmisObject, File file)
+        public static void ToWsFile(this cmisObjectType cmisObject, File file)
         {
             var fieldConfigurations = WSMappingHelper.GetFieldMapppingContent("DOCUMENT");
             SetFileProperties(file, cmisObject.properties);

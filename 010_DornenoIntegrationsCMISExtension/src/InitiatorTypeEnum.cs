@@ -50,6 +50,14 @@ namespace Dorneno.Integrations.CMIS.Extension
         /// <summary>
         /// NONE
         /// </summary>
-        NONE
+        NONE,
+
+        UnknownCitizen,
+        UnknownCompany,
+        CitizenNumber = BSN,
+        ChamberOfCommerceNumber = NNP,
+        ChamberOfCommerceSubNumber = VES,
+        UnknownCitizenNumber = UBSN,
+        UnknownChamberOfCommerceNumber = UNNP
     }
 }

@@ -20,7 +20,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             cmisObjectType cmisObjectType = new cmisObjectType();
             cmisObjectType.properties = new cmisPropertiesType
             {
-                Items = new[]{
+                Items = new cmisProperty[]{
                     WSMappingHelper.CreateCmisPropertyValueName(new[] {entity.Description}),
                     WSMappingHelper.CreateCmisPropertyAsObjectId(entityId),
                     WSMappingHelper.CreateCmisPropertyBaseTypeId(new[] {"cmis:folder"}),

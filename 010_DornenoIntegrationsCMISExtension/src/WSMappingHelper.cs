@@ -8,6 +8,7 @@ using System.Linq;
 using System.Xml;
 using System.IO;
 using System.Reflection;
+using NCMIS.ObjectModel.MetaData;
 
 namespace Dorneno.Integrations.CMIS.Extension
 {
@@ -17,7 +18,7 @@ namespace Dorneno.Integrations.CMIS.Extension
         private static string IDENTIFIER = "Identifier";
         private static string EXTERNALID = "ExternalId";
         internal static XmlDocument XmlDocument;
-        internal static void GetFieldMapppingContent(string type)
+        internal static XmlDocument GetFieldMapppingContent(string type)
         {
             Stream resFilestream = null;
             switch (type)
@@ -80,6 +81,7 @@ namespace Dorneno.Integrations.CMIS.Extension
                 test.LoadXml(reader.ReadToEnd());
                 XmlDocument = test;
             }
+            return XmlDocument;
         }
 
         static void LoadMappingXml(string dPath)
@@ -317,13 +319,13 @@ namespace Dorneno.Integrations.CMIS.Extension
             return tmpProp;
         }
 
-        public static cmisPropertyString CreateCmisBoolPropertyAsString(object entity, string propertyName, bool extendedProperty = false)
+        public static cmisPropertyString CreateCmisBoolPropertyAsString(object entity, string propertyName, bool isExtendedProperty = false)
         {
             string displayName, localName, propertyDefinitionId;
             var tmpValue = string.Empty;
             var tmpBoolValue = string.Empty;
 
-            var origValue = GetPropertyValue(entity, propertyName, out displayName, out localName, out propertyDefinitionId, extendedProperty);
+            var origValue = GetPropertyValue(entity, propertyName, out displayName, out localName, out propertyDefinitionId, isExtendedProperty);
 
             if (origValue == null)
             {
@@ -355,7 +357,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             return tmpProp;
         }
 
-        public static cmisPropertyString CreateCmisPropertyAsString(object entity, string propertyName, InitiatorTypeEnum initiatorType, bool extendedProperty = false)
+        public static cmisPropertyString CreateCmisPropertyAsString(object entity, string propertyName, InitiatorTypeEnum initiatorType, bool isExtendedProperty = false)
         {
             switch (initiatorType)
             {
@@ -371,7 +373,7 @@ namespace Dorneno.Integrations.CMIS.Extension
                 default:
                     break;
             }
-            return CreateCmisPropertyAsString(entity, propertyName, extendedProperty);
+            return CreateCmisPropertyAsString(entity, propertyName, isExtendedProperty);
         }
 
         public static cmisPropertyString CreateCmisExternalIdAsStringForDoc(object entity, string propertyName, bool extendedProperty = false)
@@ -423,11 +425,11 @@ namespace Dorneno.Integrations.CMIS.Extension
             return tmpProp;
         }
 
-        public static cmisPropertyString CreateCmisPropertyAsString(object entity, string propertyName, bool extendedProperty = false) {
+        public static cmisPropertyString CreateCmisPropertyAsString(object entity, string propertyName, bool isExtendedProperty = false) {
             var tmpProp = new cmisPropertyString();
             try {
                 string displayName, localName, propertyDefinitionId;
-                var tmpValue = GetPropertyValue(entity, propertyName, out displayName, out localName, out propertyDefinitionId, extendedProperty);
+                var tmpValue = GetPropertyValue(entity, propertyName, out displayName, out localName, out propertyDefinitionId, isExtendedProperty);
 
                 if (tmpValue == null) {
                     return null;
@@ -448,11 +450,11 @@ namespace Dorneno.Integrations.CMIS.Extension
             return tmpProp;
         }
 
-        public static cmisPropertyDateTime CreateCmisPropertyAsDateTime(object entity, string propertyName, bool extendedProperty = false) {
+        public static cmisPropertyDateTime CreateCmisPropertyAsDateTime(object entity, string propertyName, bool isExtendedProperty = false) {
             var tmpProp = new cmisPropertyDateTime();
             try {
                 string displayName, localName, propertyDefinitionId;
-                var tmpValue = (DateTime)GetPropertyValue(entity, propertyName, out displayName, out localName, out propertyDefinitionId, extendedProperty);
+                var tmpValue = (DateTime)GetPropertyValue(entity, propertyName, out displayName, out localName, out propertyDefinitionId, isExtendedProperty);
                 if (DateTime.Compare(tmpValue, DateTime.MinValue) == 0) {
                     return null;
                 }
@@ -599,7 +601,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             return entity;
         }
          
-        public static string GetIdValueFromCmisProperty(List<cmisProperty> cmisProperties, string name)
+        public static string GetIdValueFromCmisProperty(this List<cmisProperty> cmisProperties, string name)
         {
             string tmpValue = null;
             if (cmisProperties != null)
@@ -613,7 +615,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             return tmpValue;
         }
 
-        public static string GetStringValueFromCmisProperty(List<cmisProperty> cmisProperties, string name)
+        public static string GetStringValueFromCmisProperty(this List<cmisProperty> cmisProperties, string name)
         {
             string tmpValue = null;
             if (cmisProperties != null) 
@@ -1003,7 +1005,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             }
         }
 
-        public static cmisPropertyId CreateCmisPropertyAllowedChildObjectTypeIds(string[] value)
+        public static cmisPropertyId CreateCmisPropertyAllowedChildObjectTypeIds(params string[] value)
         {
             var tmpProp = new cmisPropertyId();
             tmpProp.displayName = "Allowed Child Object Type Ids";
@@ -1014,7 +1016,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             return tmpProp;
         }
 
-        public static cmisPropertyId CreateCmisPropertyObjectTypeId(string[] value)
+        public static cmisPropertyId CreateCmisPropertyObjectTypeId(params string[] value)
         {
             var tmpProp = new cmisPropertyId();
             tmpProp.displayName = "ObjectType ID";
@@ -1025,7 +1027,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             return tmpProp;
         }
 
-        public static cmisPropertyId CreateCmisPropertyBaseTypeId(string[] value)
+        public static cmisPropertyId CreateCmisPropertyBaseTypeId(params string[] value)
         {
             var tmpProp = new cmisPropertyId();
             tmpProp.displayName = "Basetype ID";
@@ -1036,7 +1038,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             return tmpProp;
         }
 
-        public static cmisPropertyId CreateCmisPropertyValueName(string[] value)
+        public static cmisPropertyId CreateCmisPropertyValueName(params string[] value)
         {
             var tmpProp = new cmisPropertyId();
             tmpProp.displayName = "Name";
@@ -1062,7 +1064,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             return tmpProp;
         }
 
-        public static cmisPropertyId CreateCmisPropertyParentId(string[] value)
+        public static cmisPropertyId CreateCmisPropertyParentId(params string[] value)
         {
             var tmpProp = new cmisPropertyId();
             tmpProp.displayName = "Parent Id";
@@ -1073,7 +1075,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             return tmpProp;
         }
 
-        public static cmisPropertyString CreateCmisPropertyPath(string[] value)
+        public static cmisPropertyString CreateCmisPropertyPath(params string[] value)
         {
             var tmpProp = new cmisPropertyString();
             tmpProp.displayName = "Path";
@@ -1084,7 +1086,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             return tmpProp;
         }
 
-        public static cmisPropertyString CreateCmisPropertyName(string[] value)
+        public static cmisPropertyString CreateCmisPropertyName(params string[] value)
         {
             var tmpProp = new cmisPropertyString();
             tmpProp.displayName = "Name";
@@ -1095,7 +1097,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             return tmpProp;
         }
 
-        public static cmisPropertyId CreateCmisPropertyContentStreamId(string[] value)
+        public static cmisPropertyId CreateCmisPropertyContentStreamId(params string[] value)
         {
             var tmpProp = new cmisPropertyId();
             tmpProp.displayName = "Content Stream ID";
@@ -1106,7 +1108,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             return tmpProp;
         }
 
-        public static cmisPropertyString CreateCmisPropertyContentStreamMimeType(string[] value)
+        public static cmisPropertyString CreateCmisPropertyContentStreamMimeType(params string[] value)
         {
             var tmpProp = new cmisPropertyString();
             tmpProp.displayName = "Content Stream MIME Type";
@@ -1117,7 +1119,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             return tmpProp;
         }
 
-        public static cmisPropertyBoolean CreateCmisPropertyIsImmutable(bool[] value)
+        public static cmisPropertyBoolean CreateCmisPropertyIsImmutable(params bool[] value)
         {
             var tmpProp = new cmisPropertyBoolean();
             tmpProp.displayName = "Is Immutable";
@@ -1128,7 +1130,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             return tmpProp;
         }
 
-        public static cmisPropertyBoolean CreateCmisPropertyIsLatestVersion(bool[] value)
+        public static cmisPropertyBoolean CreateCmisPropertyIsLatestVersion(params bool[] value)
         {
             var tmpProp = new cmisPropertyBoolean();
             tmpProp.displayName = "Is Latest Version";
@@ -1139,7 +1141,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             return tmpProp;
         }
 
-        public static cmisPropertyBoolean CreateCmisPropertyIsMajorVersion(bool[] value)
+        public static cmisPropertyBoolean CreateCmisPropertyIsMajorVersion(params bool[] value)
         {
             var tmpProp = new cmisPropertyBoolean();
             tmpProp.displayName = "Is Major Version";
@@ -1150,7 +1152,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             return tmpProp;
         }
 
-        public static cmisPropertyBoolean CreateCmisPropertyIsLatestMajorVersion(bool[] value)
+        public static cmisPropertyBoolean CreateCmisPropertyIsLatestMajorVersion(params bool[] value)
         {
             var tmpProp = new cmisPropertyBoolean();
             tmpProp.displayName = "Is Latest Major Version";
@@ -1161,7 +1163,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             return tmpProp;
         }
 
-        public static cmisPropertyBoolean CreateCmisPropertyIsVersionSeriesCheckedOut(bool[] value)
+        public static cmisPropertyBoolean CreateCmisPropertyIsVersionSeriesCheckedOut(params bool[] value)
         {
             var tmpProp = new cmisPropertyBoolean();
             tmpProp.displayName = "Is Version Series Checked Out";
@@ -1172,7 +1174,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             return tmpProp;
         }
 
-        public static cmisPropertyString CreateCmisPropertyVersionLabel(string[] value)
+        public static cmisPropertyString CreateCmisPropertyVersionLabel(params string[] value)
         {
             var tmpProp = new cmisPropertyString();
             tmpProp.displayName = "Version Label";
@@ -1183,7 +1185,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             return tmpProp;
         }
 
-        public static cmisPropertyString CreateCmisPropertyVersionSeriesCheckedOutBy(string[] value)
+        public static cmisPropertyString CreateCmisPropertyVersionSeriesCheckedOutBy(params string[] value)
         {
             var tmpProp = new cmisPropertyString();
             tmpProp.displayName = "Version Series Checked Out By";
@@ -1194,7 +1196,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             return tmpProp;
         }
 
-        public static cmisPropertyString CreateCmisPropertyVersionSeriesCheckedOutId(string[] value)
+        public static cmisPropertyString CreateCmisPropertyVersionSeriesCheckedOutId(params string[] value)
         {
             var tmpProp = new cmisPropertyString();
             tmpProp.displayName = "Version Series Checked Out ID";
@@ -1205,7 +1207,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             return tmpProp;
         }
 
-        public static cmisPropertyString CreateCustomPropertyZaakniveau(string[] value)
+        public static cmisPropertyString CreateCustomPropertyZaakniveau(params string[] value)
         {
             var tmpProp = new cmisPropertyString();
             tmpProp.displayName = "Zaakniveau";
@@ -1216,7 +1218,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             return tmpProp;
         }
 
-        public static cmisPropertyBoolean CreateCustomPropertyDeelzakenindicatie(bool[] value)
+        public static cmisPropertyBoolean CreateCustomPropertyDeelzakenindicatie(params bool[] value)
         {
             var tmpProp = new cmisPropertyBoolean();
             tmpProp.displayName = "Deelzakenindicatie";
@@ -1227,7 +1229,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             return tmpProp;
         }
 
-        public static cmisPropertyString CreateCustomPropertyZaakidentificatie(string[] value)
+        public static cmisPropertyString CreateCustomPropertyZaakidentificatie(params string[] value)
         {
             var tmpProp = new cmisPropertyString();
             tmpProp.displayName = "Zaakidentificatie";
@@ -1238,7 +1240,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             return tmpProp;
         }
 
-        public static cmisPropertyId CreateCmisPropertyObjectId(string[] value)
+        public static cmisPropertyId CreateCmisPropertyObjectId(params string[] value)
         {
             var tmpProp = new cmisPropertyId();
             tmpProp.displayName = "Object ID";
@@ -1249,7 +1251,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             return tmpProp;
         }
 
-        public static cmisPropertyString CreateCmisPropertyCreatedBy(string[] value)
+        public static cmisPropertyString CreateCmisPropertyCreatedBy(params string[] value)
         {
             var tmpProp = new cmisPropertyString();
             tmpProp.displayName = "Created By";
@@ -1260,7 +1262,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             return tmpProp;
         }
 
-        public static cmisPropertyDateTime CreateCmisPropertyCreationDate(DateTime[] value)
+        public static cmisPropertyDateTime CreateCmisPropertyCreationDate(params DateTime[] value)
         {
             var tmpProp = new cmisPropertyDateTime();
             tmpProp.displayName = "Creation Date";
@@ -1271,7 +1273,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             return tmpProp;
         }
 
-        public static cmisPropertyDateTime CreateCmisPropertyLastModificationDate(DateTime[] value)
+        public static cmisPropertyDateTime CreateCmisPropertyLastModificationDate(params DateTime[] value)
         {
             var tmpProp = new cmisPropertyDateTime();
             tmpProp.displayName = "Last Modification Date";
@@ -1282,7 +1284,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             return tmpProp;
         }
 
-        public static cmisPropertyString CreateCmisPropertyLastModifiedBy(string[] value)
+        public static cmisPropertyString CreateCmisPropertyLastModifiedBy(params string[] value)
         {
             var tmpProp = new cmisPropertyString();
             tmpProp.displayName = "Last Modified By";
@@ -1293,7 +1295,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             return tmpProp;
         }
 
-        public static cmisPropertyString CreateCmisPropertyChangeToken(string[] value)
+        public static cmisPropertyString CreateCmisPropertyChangeToken(params string[] value)
         {
             var tmpProp = new cmisPropertyString();
             tmpProp.displayName = "Change Token";

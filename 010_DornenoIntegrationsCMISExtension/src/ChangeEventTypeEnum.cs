@@ -1,0 +1,9 @@
+namespace Dorneno.Integrations.CMIS.Extension
+{
+    public enum ChangeEventTypeEnum
+    {
+        Created,
+        Updated,
+        Deleted
+    }
+}
