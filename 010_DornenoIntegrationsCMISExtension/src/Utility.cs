@@ -62,14 +62,14 @@ namespace Dorneno.Integrations.CMIS.Extension
         }
 
         /// <summary>
-        /// A paging filter as Connect reads it: the records after StartRecord and before EndRecord; maxItems 0 reads all.
+        /// A paging filter: Connect returns the records from StartRecord up to EndRecord (exclusive); maxItems 0 reads all.
         /// </summary>
         public static Filter CreateCountFilter(int maxItems, int skipCount)
         {
             return new Filter
             {
                 StartRecord = skipCount,
-                EndRecord = maxItems > 0 ? skipCount + maxItems + 1 : 0
+                EndRecord = maxItems > 0 ? skipCount + maxItems : 0
             };
         }
 
