@@ -1,6 +1,4 @@
-using Dorneno.Connect.Entities;
-using Dorneno.Connect.Entities.Government;
-using Dorneno.Connect.Filters;
+using ConnectWrapper.ConnectEntityService;
 using Dorneno.Integrations.CMIS.Extension;
 using Dorneno.Integrations.Configuration;
 using Dorneno.Integrations.DornenoConnect;

@@ -4,8 +4,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using Dorneno.Connect.Entities;
-using Dorneno.Connect.Filters;
+using ConnectWrapper.ConnectEntityService;
 using Dorneno.Integrations.CMIS.Extension;
 using Dorneno.Integrations.Configuration;
 using Dorneno.Integrations.DornenoConnect;
@@ -69,7 +68,7 @@ namespace Dorneno.Integrations.CMIS.Repositories
 
             if ((caseType != null) && (!string.IsNullOrEmpty(caseType.DornenoUniqueID)))
             {
-                cases = connectService.GetLinkedEntitiesWithRelationTypeFilter(caseType, "CASE", AppSettingManager.GetStringValue("CaseCollectionIdentifier"), EntityRelationType.Child, filter).OfType<Case>();
+                cases = connectService.GetLinkedEntitiesWithRelationTypeFilter(caseType, "CASE", AppSettingManager.GetStringValue("CaseCollectionIdentifier"), EntityRelationType.Default, filter).OfType<Case>();
             }
 
             Logger.DebugFormat($"Get CaseList: End");

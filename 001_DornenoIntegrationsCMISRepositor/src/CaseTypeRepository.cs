@@ -1,6 +1,5 @@
 using BusinessExceptions;
-using Dorneno.Connect.Entities;
-using Dorneno.Connect.Filters;
+using ConnectWrapper.ConnectEntityService;
 using Dorneno.Integrations.CMIS.Extension;
 using Dorneno.Integrations.Configuration;
 using Dorneno.Integrations.DornenoConnect;

@@ -5,10 +5,10 @@ using System.IO;
 using System.Linq;
 using log4net;
 using Dorneno.Integrations.CMIS.Extension;
-using Dorneno.Connect.Entities;
+using ConnectWrapper.ConnectEntityService;
 using Dorneno.Integrations.DornenoConnect;
 using BusinessExceptions;
-using File = Dorneno.Connect.Entities.File;
+using File = ConnectWrapper.ConnectEntityService.File;
 
 namespace Dorneno.Integrations.CMIS.Repositories
 {

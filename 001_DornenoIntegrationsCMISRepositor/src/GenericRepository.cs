@@ -5,7 +5,7 @@ using System.Xml.Serialization;
 using System.IO;
 
 using log4net;
-using Dorneno.Connect.Entities;
+using ConnectWrapper.ConnectEntityService;
 using Dorneno.Integrations.DornenoConnect;
 using Dorneno.Integrations.Configuration;
 using Dorneno.Integrations.CMIS.Dtos;

@@ -1,7 +1,6 @@
 namespace Dorneno.Integrations.CMIS.Repositories
 {
-    using Dorneno.Connect.Entities;
-    using Dorneno.Connect.Entities.Government;
+    using ConnectWrapper.ConnectEntityService;
     using Dorneno.Integrations.CMIS.Extension;
     /// <summary>
     /// Case link to address
@@ -22,7 +21,7 @@ namespace Dorneno.Integrations.CMIS.Repositories
         /// <param name="caseEntity">The case entity.</param>
         /// <param name="companyEntity">The company entity.</param>
         /// <returns>Success or Faliure.</returns>
-        bool LinkToCompany(Case caseEntity, Dorneno.Connect.Entities.Government.CompanyNHR companyEntity);
+        bool LinkToCompany(Case caseEntity, ConnectWrapper.ConnectEntityService.CompanyNHR companyEntity);
 
         /// <summary>
         /// Gets the address entity.
@@ -37,6 +36,6 @@ namespace Dorneno.Integrations.CMIS.Repositories
         /// <param name="linkEntity">The link entit.</param>
         /// <param name="eBookTypeEnum">The e book type enum.</param>
         /// <param name="identifier">The identifier.</param>
-        void LinkToAddress(Dorneno.Connect.Entities.Entity linkEntity, InitiatorTypeEnum eBookTypeEnum, string identifier);
+        void LinkToAddress(ConnectWrapper.ConnectEntityService.Entity linkEntity, InitiatorTypeEnum eBookTypeEnum, string identifier);
     }
 }

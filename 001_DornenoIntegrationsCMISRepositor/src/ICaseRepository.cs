@@ -1,7 +1,6 @@
 namespace Dorneno.Integrations.CMIS.Repositories
 {
-    using Dorneno.Connect.Entities;
-    using Dorneno.Connect.Filters;
+    using ConnectWrapper.ConnectEntityService;
     using System.Collections.Generic;
     using System.Data;
 

@@ -1,7 +1,6 @@
 namespace Dorneno.Integrations.CMIS.Repositories
 {
-    using Dorneno.Connect.Entities;
-    using Dorneno.Connect.Filters;
+    using ConnectWrapper.ConnectEntityService;
     using System.Collections.Generic;
     /// <summary>
     /// Interface Document Methods declarations to interact with Document entities.
@@ -69,7 +68,7 @@ namespace Dorneno.Integrations.CMIS.Repositories
         /// </summary>
         /// <param name="entity">case entity.</param>
         /// <returns>Linked Cases</returns>
-        IEnumerable<Case> GetLinkedCases(Dorneno.Connect.Entities.Entity entity);
+        IEnumerable<Case> GetLinkedCases(ConnectWrapper.ConnectEntityService.Entity entity);
 
         /// <summary>
         /// Updates the specified case document.
@@ -83,6 +82,6 @@ namespace Dorneno.Integrations.CMIS.Repositories
         /// </summary>
         /// <param name="fileEntity">The file entity.</param>
         /// <returns>Document</returns>
-        Document GetDocument(Dorneno.Connect.Entities.File fileEntity);
+        Document GetDocument(ConnectWrapper.ConnectEntityService.File fileEntity);
     }
 }

@@ -1,6 +1,6 @@
 namespace Dorneno.Integrations.CMIS.Repositories
 {
-    using Dorneno.Connect.Entities;
+    using ConnectWrapper.ConnectEntityService;
     using System.Collections.Generic;
 
     /// <summary>

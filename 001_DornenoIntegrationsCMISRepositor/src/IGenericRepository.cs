@@ -1,6 +1,6 @@
 namespace Dorneno.Integrations.CMIS.Repositories
 {
-    using Dorneno.Connect.Entities;
+    using ConnectWrapper.ConnectEntityService;
     using Dorneno.Integrations.CMIS.Dtos;
     using System.Collections.Generic;
     /// <summary>

@@ -1,6 +1,6 @@
 namespace Dorneno.Integrations.CMIS.Repositories
 {
-    using Dorneno.Connect.Entities;
+    using ConnectWrapper.ConnectEntityService;
     using Dorneno.Integrations.CMIS.Extension;
     using Dorneno.Integrations.DornenoConnect;
     using BusinessExceptions;
@@ -51,7 +51,7 @@ namespace Dorneno.Integrations.CMIS.Repositories
 
             Logger.DebugFormat("Identifier={0}", collectionIdentifier);
 
-            Connect.Filters.Filter countFilter = Utility.CreateCountFilter(maxItems, skipCount);
+            Filter countFilter = Utility.CreateCountFilter(maxItems, skipCount);
             var meetingTypes = ConnectService.GetMeetingsFromCollection(collectionIdentifier, countFilter).ToList();
             Logger.DebugFormat("Get CaseList: End");
             return meetingTypes;

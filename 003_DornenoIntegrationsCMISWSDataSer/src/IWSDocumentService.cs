@@ -1,6 +1,6 @@
 using System.Collections.Generic;
 using CMISSVC = Dorneno.Integrations.CMIS.CMISSVCLibrary;
-using Dorneno.Connect.Entities;
+using ConnectWrapper.ConnectEntityService;
 
 namespace Dorneno.Integrations.CMIS.WSDataService
 {

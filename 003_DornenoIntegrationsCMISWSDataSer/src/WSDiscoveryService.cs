@@ -1,5 +1,4 @@
-using Dorneno.Connect.Entities;
-using Dorneno.Connect.Filters;
+using ConnectWrapper.ConnectEntityService;
 using Dorneno.Integrations.CMIS.CMISSVCLibrary;
 using Dorneno.Integrations.CMIS.Extension;
 using Dorneno.Integrations.CMIS.Repositories;

@@ -4,7 +4,7 @@ using BusinessExceptions;
 using Dorneno.Integrations.CMIS.CMISSVCLibrary;
 using Dorneno.Integrations.CMIS.Repositories;
 using Dorneno.Integrations.CMIS.Extension;
-using Dorneno.Connect.Entities;
+using ConnectWrapper.ConnectEntityService;
 using Dorneno.Integrations.Configuration;
 using Dorneno.Integrations.CMIS.CMISWSLibrary;
 

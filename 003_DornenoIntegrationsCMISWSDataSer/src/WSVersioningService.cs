@@ -1,13 +1,13 @@
 using System;
 using System.Linq;
 using BusinessExceptions;
-using Dorneno.Connect.Entities;
+using ConnectWrapper.ConnectEntityService;
 using Dorneno.Integrations.CMIS.CMISSVCLibrary;
 using Dorneno.Integrations.CMIS.Extension;
 using Dorneno.Integrations.CMIS.Repositories;
 using Dorneno.Integrations.DornenoConnect;
 using log4net;
-using DocumentExtension = Dorneno.Connect.Entities.Document;
+using DocumentExtension = ConnectWrapper.ConnectEntityService.Document;
 
 namespace Dorneno.Integrations.CMIS.WSDataService
 {
@@ -222,7 +222,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                     var recordId = objectId.Replace(string.Format("{0}_", "DOCUMENT"), string.Empty);
                     var file = repositoryFactory.FileRepository.GetFile(recordId);
                     var document = repositoryFactory.DocumentRepository.GetDocument(file);
-                    if (file != null && file.FileVersions != null && file.FileVersions.Count > 0)
+                    if (file != null && file.FileVersions != null && file.FileVersions.Length > 0)
                     {
                         foreach (FileVersion fileVersion in file.FileVersions)
                         {

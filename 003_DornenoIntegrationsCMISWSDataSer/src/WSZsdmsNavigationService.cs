@@ -3,15 +3,15 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using BusinessExceptions;
-using Dorneno.Connect.Entities;
+using ConnectWrapper.ConnectEntityService;
 using Dorneno.Integrations.CMIS;
 using Dorneno.Integrations.CMIS.CMISSVCLibrary;
 using Dorneno.Integrations.CMIS.Extension;
 using Dorneno.Integrations.CMIS.Repositories;
 using Dorneno.Integrations.Configuration;
 using log4net;
-using ConnectCase = Dorneno.Connect.Entities.Case;
-using ConnectCaseType = Dorneno.Connect.Entities.CaseType;
+using ConnectCase = ConnectWrapper.ConnectEntityService.Case;
+using ConnectCaseType = ConnectWrapper.ConnectEntityService.CaseType;
 using CaseExtension = Dorneno.Integrations.CMIS.Extension.CaseExtension;
 namespace Dorneno.Integrations.CMIS.WSDataService
 {

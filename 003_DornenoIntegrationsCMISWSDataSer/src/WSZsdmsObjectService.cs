@@ -1,6 +1,6 @@
 using Dorneno.Integrations.CMIS.CMISSVCLibrary;
 using BusinessExceptions;
-using Dorneno.Connect.Entities;
+using ConnectWrapper.ConnectEntityService;
 using Dorneno.Integrations.CMIS.Extension;
 using Dorneno.Integrations.CMIS.Repositories;
 using Dorneno.Integrations.Configuration;

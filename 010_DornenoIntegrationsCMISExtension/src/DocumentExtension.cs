@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using log4net;
-using Dorneno.Connect.Entities;
+using ConnectWrapper.ConnectEntityService;
 using Dorneno.Integrations.CMIS.CMISSVCLibrary;
 using Dorneno.Integrations.Configuration;
 
@@ -131,7 +131,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             return properties;
         }
 
-        private static void SetFileProperties(Connect.Entities.Entity entity, cmisPropertiesType properties)
+        private static void SetFileProperties(Entity entity, cmisPropertiesType properties)
         {
             var parameterList = new List<cmisProperty>(properties.Items);
 

@@ -1,5 +1,4 @@
-using Dorneno.Connect.Entities;
-using Dorneno.Connect.Filters;
+using ConnectWrapper.ConnectEntityService;
 using log4net;
 using System;
 using System.Collections.Generic;

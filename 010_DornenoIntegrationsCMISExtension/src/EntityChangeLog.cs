@@ -1,5 +1,5 @@
 using System;
-using Dorneno.Connect.Entities;
+using ConnectWrapper.ConnectEntityService;
 
 namespace Dorneno.Integrations.CMIS.Extension
 {

@@ -1,12 +1,11 @@
 namespace Dorneno.Integrations.CMIS.Extension
 {
-    using Connect;
     using log4net;
     using System;
     using System.Collections.Generic;
     using System.Linq;
     using System.Xml;
-    using Connect.Filters;
+    using ConnectWrapper.ConnectEntityService;
 
     public static class QueryParser
     {
@@ -49,7 +48,7 @@ namespace Dorneno.Integrations.CMIS.Extension
 
             var condition = new FilterConditionSQL();
             var filter = new Filter();
-            var filterConditions = new List<Connect.Filters.IFilterCondition>();
+            var filterConditions = new List<IFilterCondition>();
             if (!string.IsNullOrWhiteSpace(maxItems))
             {
                 int nMaxItems = 0, nStartRecord = 0;

@@ -1,4 +1,4 @@
-using Dorneno.Connect.Filters;
+using ConnectWrapper.ConnectEntityService;
 using Dorneno.Integrations.CMIS.CMISSVCLibrary;
 using System;
 using System.Xml.Serialization;

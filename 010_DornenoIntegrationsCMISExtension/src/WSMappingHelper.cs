@@ -1,5 +1,4 @@
-using Dorneno.Connect.Entities;
-using Dorneno.Connect.Filters;
+using ConnectWrapper.ConnectEntityService;
 using Dorneno.Integrations.CMIS.CMISSVCLibrary;
 using log4net;
 using System;
@@ -85,7 +84,7 @@ namespace Dorneno.Integrations.CMIS.Extension
         static void LoadMappingXml(string dPath)
         {
             XmlDocument = null;
-            if (File.Exists(dPath))
+            if (System.IO.File.Exists(dPath))
             {
                 XmlDocument = new XmlDocument();
                 Logger.DebugFormat("Loading from file from: {0}", dPath);
