@@ -25,7 +25,7 @@ namespace Dorneno.Integrations.CMIS.Tests
             Assert.Null(AppSettingManager.GetStringValue("NoSuchKey"));
             Assert.False(AppSettingManager.GetBoolValue("NoSuchKey"));
             Assert.True(AppSettingManager.GetBoolValue("ExposeZaken"));
-            Assert.False(AppSettingManager.GetBoolValue("ExposeMeetings"));
+            Assert.False(AppSettingManager.GetBoolValue("ConnectUrl"));
         }
     }
 }
