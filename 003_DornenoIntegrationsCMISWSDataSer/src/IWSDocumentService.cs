@@ -1,9 +1,9 @@
 using System.Collections.Generic;
-using CMISSVC = Dorneno.Integrations.CMIS.CMISSVCLibrary;
 using Dorneno.Connect.Entities;
 
 namespace Dorneno.Integrations.CMIS.WSDataService
 {
+    using CMISSVC = Dorneno.Integrations.CMIS.CMISSVCLibrary;
     public interface IWSDocumentService
     {
         List<CMISSVC.cmisObjectInFolderType> GetDocuments(Entity entity, int maxItem, int skipcount, out bool hasMoreItems);

@@ -1,7 +1,6 @@
-using CMISSVC = Dorneno.Integrations.CMIS.CMISSVCLibrary;
-
 namespace Dorneno.Integrations.CMIS.WSDataService
 {
+    using CMISSVC = Dorneno.Integrations.CMIS.CMISSVCLibrary;
     /// <summary>
     /// Implementation of the CMIS Navigation Service operations
     /// </summary>

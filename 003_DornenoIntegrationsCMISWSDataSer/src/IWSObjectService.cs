@@ -1,7 +1,6 @@
-using CMISSVC = Dorneno.Integrations.CMIS.CMISSVCLibrary;
-
 namespace Dorneno.Integrations.CMIS.WSDataService
 {
+    using CMISSVC = Dorneno.Integrations.CMIS.CMISSVCLibrary;
     /// <summary>
     /// This Web service does:
     /// - Delete the given Document, if it’s not linked to any CaseDocuments

@@ -1,8 +1,8 @@
 using System.Collections.Generic;
-using CMISSVC = Dorneno.Integrations.CMIS.CMISSVCLibrary;
 
 namespace Dorneno.Integrations.CMIS.WSDataService
 {
+    using CMISSVC = Dorneno.Integrations.CMIS.CMISSVCLibrary;
     /// <summary>
     /// IWSRepositoryService
     /// </summary>

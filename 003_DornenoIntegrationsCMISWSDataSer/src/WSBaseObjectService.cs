@@ -7,7 +7,6 @@ using Dorneno.Integrations.CMIS.Repositories;
 using Dorneno.Integrations.CMIS.Extension;
 using Dorneno.Connect.Entities;
 using Dorneno.Integrations.Configuration;
-using Dorneno.Integrations.CMIS.CMISWSLibrary;
 using Dorneno.Integrations.DornenoConnect;
 
 namespace Dorneno.Integrations.CMIS.WSDataService

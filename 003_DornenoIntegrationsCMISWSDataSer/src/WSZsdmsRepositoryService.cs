@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
-using CMISSVC = Dorneno.Integrations.CMIS.CMISSVCLibrary;
 using log4net;
 using Dorneno.Integrations.DornenoConnect;
 
 namespace Dorneno.Integrations.CMIS.WSDataService
 {
+    using CMISSVC = Dorneno.Integrations.CMIS.CMISSVCLibrary;
     /// <summary>
     /// WSZsdmsRepositoryService
     /// This Web service does:

@@ -1,7 +1,5 @@
 using BusinessExceptions;
 using Dorneno.Integrations.CMIS.CMISSVCLibrary;
-using Dorneno.Integrations.CMIS.CMISWSLibrary;
-using Dorneno.Integrations.CMIS.CMISWSLibrary.InquiriesWS;
 using Dorneno.Integrations.CMIS.Common;
 using Dorneno.Integrations.CMIS.Extension;
 using log4net;

@@ -1,5 +1,3 @@
-using Dorneno.Integrations.CMIS.CMISWSLibrary;
-using Dorneno.Integrations.CMIS.CMISWSLibrary.InquiriesWS;
 using Dorneno.Integrations.CMIS.Common;
 using static Dorneno.Integrations.Configuration.AppSettingManager;
 using Dorneno.Integrations.ConnectWrapper;
