@@ -23,7 +23,7 @@ namespace Dorneno.Integrations.Common
             {
                 text = string.Format(text, args);
             }
-            return string.Format("Exception {0}: {1}", exceptionId, text);
+            return string.Format("Exception {0}:{1}", exceptionId, text);
         }
     }
 }

@@ -1,9 +1,9 @@
 using System.Collections.Generic;
-using CMISSVC = Dorneno.Integrations.CMIS.CMISSVCLibrary;
 using ConnectWrapper.ConnectEntityService;
 
 namespace Dorneno.Integrations.CMIS.WSDataService
 {
+    using CMISSVC = Dorneno.Integrations.CMIS.CMISSVCLibrary;
     public interface IWSDocumentService
     {
         List<CMISSVC.cmisObjectInFolderType> GetDocuments(Entity entity, int maxItem, int skipcount, out bool hasMoreItems);
