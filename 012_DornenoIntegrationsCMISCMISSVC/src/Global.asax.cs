@@ -7,7 +7,6 @@ using Dorneno.Integrations.Log4Net;
 using Dorneno.Integrations.CMIS.AuthenticationService;
 using Dorneno.Integrations.Common.Diagnostics;
 using Dorneno.Integrations.DornenoConnect;
-using Dorneno.Integrations.Exceptions;
 
 namespace Dorneno.Integrations.CMIS.CMISSVC
 {

@@ -2,7 +2,6 @@ using System;
 using System.Web;
 using log4net;
 using Dorneno.Integrations.CMIS.Common;
-using Dorneno.Integrations.CMIS.Common.Constants;
 using Dorneno.Integrations.CMIS.AuthenticationService;
 using Dorneno.Integrations.Configuration;
 using Dorneno.Integrations.DornenoConnect;
