@@ -177,7 +177,7 @@ namespace NCMISExtension
             return new CmisChangeEvent()
             {
                 ChangeTime = cmisChangeEventType.changeTime,
-                ChangeType = cmisChangeEventType.changeType
+                ChangeType = (NCMIS.Produce.TypeOfChanges)cmisChangeEventType.changeType
             };
         }
         #endregion Source - MetaData

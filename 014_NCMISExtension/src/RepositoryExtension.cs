@@ -52,19 +52,19 @@ namespace NCMISExtension
                 LatestChangeLogToken = cmisRepositoryInfoType.latestChangeLogToken,
                 Capabilities = new RepositoryCapabilities
                 {
-                    Acl = cmisRepositoryInfoType.capabilities.capabilityACL,
+                    Acl = (CapabilityAcl)cmisRepositoryInfoType.capabilities.capabilityACL,
                     AllVersionsSearchable = cmisRepositoryInfoType.capabilities.capabilityAllVersionsSearchable,
-                    Changes = cmisRepositoryInfoType.capabilities.capabilityChanges,
+                    Changes = (CapabilityChanges)cmisRepositoryInfoType.capabilities.capabilityChanges,
                     GetDescendants = cmisRepositoryInfoType.capabilities.capabilityGetDescendants,
                     GetFolderTree = cmisRepositoryInfoType.capabilities.capabilityGetFolderTree,
                     Multifiling = cmisRepositoryInfoType.capabilities.capabilityMultifiling,
                     PwcSearchable = cmisRepositoryInfoType.capabilities.capabilityPWCSearchable,
                     PwcUpdatable = cmisRepositoryInfoType.capabilities.capabilityPWCUpdatable,
-                    Query = cmisRepositoryInfoType.capabilities.capabilityQuery,
-                    Renditions = cmisRepositoryInfoType.capabilities.capabilityRenditions,
+                    Query = (CapabilityQuery)cmisRepositoryInfoType.capabilities.capabilityQuery,
+                    Renditions = (CapabilityRendition)cmisRepositoryInfoType.capabilities.capabilityRenditions,
                     Unfiling = cmisRepositoryInfoType.capabilities.capabilityUnfiling,
                     VersionSpecificFiling = cmisRepositoryInfoType.capabilities.capabilityVersionSpecificFiling,
-                    Join = cmisRepositoryInfoType.capabilities.capabilityJoin
+                    Join = (CapabilityJoin)cmisRepositoryInfoType.capabilities.capabilityJoin
                 }
             };
         }
@@ -196,7 +196,7 @@ namespace NCMISExtension
                 };
             }
 
-            typeDefinition.BaseId = type.baseId;
+            typeDefinition.BaseId = (BaseObjectTypeId)type.baseId;
             typeDefinition.ControllableAcl = type.controllableACL;
             typeDefinition.ControllablePolicy = type.controllablePolicy;
             typeDefinition.Creatable = type.creatable;
