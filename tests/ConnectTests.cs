@@ -3,7 +3,6 @@ using System.Data;
 using System.Linq;
 using Dorneno.Integrations.Configuration;
 using Dorneno.Integrations.DornenoConnect;
-using Stubs.Connect;
 using Xunit;
 
 namespace Dorneno.Integrations.CMIS.Tests
@@ -14,23 +13,15 @@ namespace Dorneno.Integrations.CMIS.Tests
         [Fact]
         public void ConfiguredClientLogsInToConnectAndWrongPasswordIsRefused()
         {
-            var host = ConnectStandIn.Start(new Uri(AppSettingManager.GetStringValue("ConnectUrl")).Port);
-            try
-            {
-                var setting = EntityServiceSetting.GetSettingsInstance(AppSettingManager.ConfigurationSettingManager);
-                setting.User = "cmis";
-                var marks = ConnectEntityServiceFactory.Instance.Create(setting).GetCollectionIdentifiers("CASE").Rows.Cast<DataRow>().Select(row => (string)row["Mark"]);
-                Assert.Equal(new[] { AppSettingManager.GetStringValue("CaseCollectionIdentifier") }, marks);
+            var setting = EntityServiceSetting.GetSettingsInstance(AppSettingManager.ConfigurationSettingManager);
+            setting.User = "cmis";
+            var marks = ConnectEntityServiceFactory.Instance.Create(setting).GetCollectionIdentifiers("CASE").Rows.Cast<DataRow>().Select(row => (string)row["Mark"]);
+            Assert.Equal(new[] { AppSettingManager.GetStringValue("CaseCollectionIdentifier") }, marks);
 
-                var wrong = EntityServiceSetting.GetSettingsInstance(AppSettingManager.ConfigurationSettingManager);
-                wrong.User = "cmis";
-                wrong.SystemPassword = "wrong";
-                Assert.ThrowsAny<Exception>(() => ConnectEntityServiceFactory.Instance.Create(wrong).GetCollectionIdentifiers("CASE"));
-            }
-            finally
-            {
-                host.Close();
-            }
+            var wrong = EntityServiceSetting.GetSettingsInstance(AppSettingManager.ConfigurationSettingManager);
+            wrong.User = "cmis";
+            wrong.SystemPassword = "wrong";
+            Assert.ThrowsAny<Exception>(() => ConnectEntityServiceFactory.Instance.Create(wrong).GetCollectionIdentifiers("CASE"));
         }
     }
 }

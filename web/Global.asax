@@ -1,0 +1,1 @@
+<%@ Application Inherits="Dorneno.Integrations.CMIS.CMISSVC.Global" %>
