@@ -255,7 +255,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                 int retstricteMaxValue = _maxItems == 0 ? _maxItems : _maxItems + 1;
                 var retrievedMeetings = this.RepositoryFactory.MeetingRepository.GetMeetings(meetingTypeId, retstricteMaxValue, _skipCount).ToList();
 
-                hasMoreItems = _maxItems == 0 ? false : retrievedMeetings.Count > (_maxItems + _skipCount);
+                hasMoreItems = _maxItems == 0 ? false : retrievedMeetings.Count > _maxItems;
 
                 if (retrievedMeetings != null)
                 {
@@ -316,7 +316,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
 
                 var retrievedFolders = this.RepositoryFactory.FolderRepository.GetFolders(collectionIdentifier, retstricteMaxValue, sCount).ToList();
 
-                hasMoreItems = maxItem == 0 ? false : retrievedFolders.Count > (maxItem + sCount);
+                hasMoreItems = maxItem == 0 ? false : retrievedFolders.Count > maxItem;
 
                 if (retrievedFolders != null)
                 {

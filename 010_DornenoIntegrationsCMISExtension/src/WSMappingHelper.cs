@@ -197,7 +197,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             object tmpProp = null;
             if (extendedProperty == true)
             {
-                ExtendedPropertyValue[] extProps = entityType.GetProperty("ExtendedProperties").GetValue(entity, null) as ExtendedPropertyValue[];
+                IEnumerable<ExtendedPropertyValue> extProps = entityType.GetProperty("ExtendedProperties").GetValue(entity, null) as IEnumerable<ExtendedPropertyValue>;
                 if (extProps != null)
                 {
                     ExtendedPropertyValue extProp = extProps.ToList().Find(m => m.Name == propertyName.Split('_')[0]);
@@ -453,7 +453,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             var tmpProp = new cmisPropertyDateTime();
             try {
                 string displayName, localName, propertyDefinitionId;
-                var tmpValue = (DateTime)GetPropertyValue(entity, propertyName, out displayName, out localName, out propertyDefinitionId, isExtendedProperty);
+                var tmpValue = (DateTime)(GetPropertyValue(entity, propertyName, out displayName, out localName, out propertyDefinitionId, isExtendedProperty) ?? DateTime.MinValue);
                 if (DateTime.Compare(tmpValue, DateTime.MinValue) == 0) {
                     return null;
                 }
