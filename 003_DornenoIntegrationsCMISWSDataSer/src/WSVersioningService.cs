@@ -168,7 +168,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                     }
                     else
                     {
-                        var cases = repositoryFactory.DocumentRepository.GetLinkedCases(arrId).ToList();
+                        var cases = repositoryFactory.DocumentRepository.GetLinkedCases(document).ToList();
                         cmisObj = document.ToWSCmisEntity(cases[0], file);
                     }
                     
