@@ -225,8 +225,11 @@ namespace Stubs.Connect
             return first != null && second != null && links.RemoveAll(l => IsLink(l, first, second)) > 0;
         }
 
+        /// <summary>
+        /// The linked entities; for a deleted entity the deleted ones too.
+        /// </summary>
         public Entity[] GetLinkedEntities(Entity entity, string sRelEntity, string sCollectionIdentifier) =>
-            Page(Linked(entity, sRelEntity, sCollectionIdentifier, null), null);
+            Page(Linked(entity, sRelEntity, sCollectionIdentifier, null), null, Resolve(entity)?.DeletedOn > default(DateTime));
 
         public Entity[] GetLinkedEntitiesWithFilter(Entity oEntity, string sRelEntity, string sCollectionIdentifier, Filter oFilter) =>
             Page(Linked(oEntity, sRelEntity, sCollectionIdentifier, null), oFilter);
@@ -254,7 +257,15 @@ namespace Stubs.Connect
 
         public File UpdateFile(File ent) => (File)Update(ent);
 
-        public bool DeleteFile(File ent) => Delete(ent);
+        /// <summary>
+        /// Deletes the file and the document it holds the content of.
+        /// </summary>
+        public bool DeleteFile(File ent)
+        {
+            var file = Resolve(ent) as File;
+            Delete(file == null ? null : Lookup(typeof(Document), file.CollectionIdentifier, file.ParentCollectionIdentifier));
+            return Delete(ent);
+        }
 
         public FileMessage UploadFile(FileMessage request)
         {
@@ -425,7 +436,7 @@ namespace Stubs.Connect
         }
 
         /// <summary>
-        /// The stored entity an entity passed in stands for: by its DornenoUniqueID, else by its Identifier in its collection.
+        /// The stored entity an entity passed in stands for: by its DornenoUniqueID (deleted ones too), else by its Identifier in its collection.
         /// </summary>
         private Entity Resolve(Entity entity)
         {
@@ -437,7 +448,7 @@ namespace Stubs.Connect
             var kind = entity is Document ? typeof(Document) : entity is Company ? typeof(Company) : entity.GetType();
             return string.IsNullOrEmpty(entity.DornenoUniqueID)
                 ? Lookup(kind, entity.Identifier, entity.CollectionIdentifier)
-                : Lookup(kind, entity.DornenoUniqueID, null);
+                : entities.FirstOrDefault(e => kind.IsInstanceOfType(e) && Same(e.DornenoUniqueID, entity.DornenoUniqueID)) ?? Lookup(kind, entity.DornenoUniqueID, null);
         }
 
         private IEnumerable<Entity> Linked(Entity entity, string kind, string collection, EntityRelationType? type)
@@ -473,12 +484,12 @@ namespace Stubs.Connect
         }
 
         /// <summary>
-        /// Filters (live entities only, unless a condition asks for DeletedOn) and pages: records StartRecord up to EndRecord (all when 0).
+        /// Filters (live entities only, unless deleted ones are asked for or a condition asks for DeletedOn) and pages: records StartRecord up to EndRecord (all when 0).
         /// </summary>
-        private T[] Page<T>(IEnumerable<T> items, Filter filter) where T : Entity
+        private T[] Page<T>(IEnumerable<T> items, Filter filter, bool deleted = false) where T : Entity
         {
             var conditions = filter?.FilterConditions ?? new List<IFilterCondition>();
-            var withDeleted = conditions.Any(c => Same((c as FilterCondition)?.PropertyName ?? (c as FilterConditionSQL)?.PropertyName, "DeletedOn"));
+            var withDeleted = deleted || conditions.Any(c => Same((c as FilterCondition)?.PropertyName ?? (c as FilterConditionSQL)?.PropertyName, "DeletedOn"));
             var selected = items.Where(e => (withDeleted || e.DeletedOn == default(DateTime)) && Matches(e, conditions)).Skip(filter?.StartRecord ?? 0);
             if (filter != null && filter.EndRecord > 0)
             {
