@@ -16,6 +16,7 @@ fi
 dotnet build -v q -nologo stubs/Connect/ConnectStandIn.csproj >/dev/null
 mkdir -p "$RUN"
 nohup mono stubs/Connect/bin/ConnectStandIn.exe "$CONNECT_PORT" >"$RUN/connect.log" 2>&1 & echo $! >"$RUN/connect.pid"
+for i in $(seq 1 30); do grep -q listening "$RUN/connect.log" && break; sleep 1; done
 MONO_IOMAP=all nohup fastcgi-mono-server4 --applications=/:"$ROOT/web" --socket=tcp:127.0.0.1:"$FCGI_PORT" >"$RUN/fastcgi.log" 2>&1 & echo $! >"$RUN/fastcgi.pid"
 cat >"$RUN/nginx.conf" <<CONF
 pid $RUN/nginx.pid;
