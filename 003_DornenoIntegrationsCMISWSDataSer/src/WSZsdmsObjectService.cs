@@ -95,7 +95,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                                     Logger.Debug("Checking if Case already exist.");
                                     var existingCase = repositoryFactory.CaseRepository.GetCase(caseType.Identifier);
                                     Logger.Debug("Skipping Case insertion as Case already exist.");
-                                    return string.Format("{0}_{1}", "FOLDEROBJECT", existingCase.DornenoUniqueID);
+                                    return string.Format("{0}_{1}", "CASE", existingCase.DornenoUniqueID);
                                 }
                                 catch (Exception) { }
                                 //insert the case
