@@ -197,7 +197,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             object tmpProp = null;
             if (extendedProperty == true)
             {
-                ExtendedPropertyValue[] extProps = entityType.GetProperty("ExtendedProperties").GetValue(entity, null) as ExtendedPropertyValue[];
+                IEnumerable<ExtendedPropertyValue> extProps = entityType.GetProperty("ExtendedProperties").GetValue(entity, null) as IEnumerable<ExtendedPropertyValue>;
                 if (extProps != null)
                 {
                     ExtendedPropertyValue extProp = extProps.ToList().Find(m => m.Name == propertyName.Split('_')[0]);
