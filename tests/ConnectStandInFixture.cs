@@ -1,5 +1,8 @@
 using System;
+using System.Configuration;
+using System.Reflection;
 using System.ServiceModel;
+using System.Web;
 using Dorneno.Integrations.Configuration;
 using Stubs.Connect;
 using Xunit;
@@ -12,6 +15,18 @@ namespace Dorneno.Integrations.CMIS.Tests
     public class ConnectStandInFixture : IDisposable
     {
         private readonly ServiceHost host = ConnectStandIn.Start(new Uri(AppSettingManager.GetStringValue("ConnectUrl")).Port);
+
+        /// <summary>
+        /// Mono's HttpRuntime (the document cache) swaps in its web configuration system, which outside a web host reads
+        /// machine.config only: the tests' settings are put back after it has started.
+        /// </summary>
+        public ConnectStandInFixture()
+        {
+            var configSystem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+            object settings = configSystem.GetValue(null);
+            HttpRuntime.Cache.Remove(string.Empty);
+            configSystem.SetValue(null, settings);
+        }
 
         public void Dispose()
         {
