@@ -48,3 +48,4 @@ for i in $(seq 1 60); do
   sleep 1
 done
 echo "SOAP service: http://127.0.0.1:$HTTP_PORT/Cmis.svc"
+echo "REST service: http://127.0.0.1:$HTTP_PORT/Rest.svc/"

@@ -1,9 +1,12 @@
 // Stands in for the NCMIS library (outside code, served by no registry): only what this project calls.
 using System;
+using System.Runtime.Serialization;
 using NCMIS.Produce;
 
 namespace NCMIS.ObjectModel.MetaData
 {
+    [KnownType(typeof(PropertyIdDefinition)), KnownType(typeof(PropertyStringDefinition)), KnownType(typeof(PropertyIntegerDefinition))]
+    [KnownType(typeof(PropertyDateTimeDefinition)), KnownType(typeof(PropertyBooleanDefinition))]
     public abstract class PropertyDefinition
     {
         public string Id { get; set; }
@@ -55,6 +58,7 @@ namespace NCMIS.ObjectModel.MetaData
     {
     }
 
+    [KnownType(typeof(TypeFolderDefinition)), KnownType(typeof(TypeDocumentDefinition))]
     public abstract class TypeDefinition
     {
         public string Id { get; set; }
