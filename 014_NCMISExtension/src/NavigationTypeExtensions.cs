@@ -31,7 +31,7 @@ namespace NCMISExtension
         {
             var pathedCmisObjectContainer = new PathedCmisObjectContainer()
             {
-                ObjectInFolder = cmisObjectInFolderContainerType.objectInFolder.ToNCMISEntity()
+                ObjectInFolder = cmisObjectInFolderContainerType.objectInFolder?.ToNCMISEntity()
             };
 
             if (cmisObjectInFolderContainerType.children != null && cmisObjectInFolderContainerType.children.Any())

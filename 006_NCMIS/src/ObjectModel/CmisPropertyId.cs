@@ -4,6 +4,7 @@ using System.Xml.Linq;
 
 namespace NCMIS.ObjectModel
 {
+    [DataContract(Name = "propertyId", Namespace = NCMIS.OriginalPredefine.Common.CmisCorePrefix)]
     public class CmisPropertyId : CmisProperty
     {
         [DataMember(Name = "value")]
