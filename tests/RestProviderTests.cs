@@ -170,23 +170,8 @@ namespace Dorneno.Integrations.CMIS.Tests
 
         private static string CreateDocument()
         {
-            var name = "REST-" + Guid.NewGuid().ToString("N").Substring(0, 8);
             new AuthenticationProvider().Validate("cmis", "cmis-secret");
-            return new Cmis().createDocument(new createDocumentRequest
-            {
-                repositoryId = "zsdmsRepository",
-                folderId = "CASE_c1",
-                properties = new cmisPropertiesType
-                {
-                    Items = new cmisProperty[]
-                    {
-                        new cmisPropertyId { propertyDefinitionId = "cmis:objectTypeId", value = new[] { "zsdms:edc" } },
-                        new cmisPropertyString { propertyDefinitionId = "zsdms:documentIdentificatie", value = new[] { name } },
-                        new cmisPropertyString { propertyDefinitionId = "cmis:name", value = new[] { name + ".txt" } }
-                    }
-                },
-                contentStream = new cmisContentStreamType { filename = name + ".txt", mimeType = "text/plain", length = "3", stream = Encoding.ASCII.GetBytes("old") }
-            }).objectId;
+            return new Cmis().CreateDocument("zsdmsRepository", "CASE_c1", "old");
         }
 
         private static T Get<T>(string path, string method = "GET", object body = null, string user = "cmis:cmis-secret")

@@ -5,6 +5,7 @@ using Dorneno.Integrations.CMIS.AuthenticationService;
 using Dorneno.Integrations.CMIS.CMISSVC;
 using Dorneno.Integrations.CMIS.CMISSVCLibrary;
 using Xunit;
+using static Dorneno.Integrations.CMIS.Tests.CmisTestCalls;
 
 namespace Dorneno.Integrations.CMIS.Tests
 {
@@ -176,12 +177,6 @@ namespace Dorneno.Integrations.CMIS.Tests
         private static string Id(cmisObjectType cmisObject)
         {
             return Value(cmisObject, "cmis:objectId");
-        }
-
-        private static string Value(cmisObjectType cmisObject, string propertyDefinitionId)
-        {
-            var property = cmisObject.properties.Items.First(p => p != null && p.propertyDefinitionId == propertyDefinitionId);
-            return (property as cmisPropertyId)?.value[0] ?? ((cmisPropertyString)property).value[0];
         }
     }
 }

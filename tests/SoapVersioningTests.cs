@@ -7,6 +7,7 @@ using Dorneno.Integrations.CMIS.CMISSVC;
 using Dorneno.Integrations.CMIS.CMISSVCLibrary;
 using Dorneno.Integrations.CMIS.Extension;
 using Xunit;
+using static Dorneno.Integrations.CMIS.Tests.CmisTestCalls;
 
 namespace Dorneno.Integrations.CMIS.Tests
 {
@@ -24,7 +25,7 @@ namespace Dorneno.Integrations.CMIS.Tests
         [Fact]
         public void CheckOutAndCancelCheckOutMarkTheDocument()
         {
-            var documentId = CreateDocument(CreateCase(), "first");
+            var documentId = cmis.CreateDocument(Zsdms, CreateCase(), "first");
 
             Assert.True(cmis.checkOut(new checkOutRequest { repositoryId = Zsdms, objectId = documentId }).contentCopied);
             Assert.True(CheckedOut(documentId));
@@ -35,10 +36,10 @@ namespace Dorneno.Integrations.CMIS.Tests
         [Fact]
         public void CheckInStoresTheNewContent()
         {
-            var documentId = CreateDocument(CreateCase(), "first");
+            var documentId = cmis.CreateDocument(Zsdms, CreateCase(), "first");
             cmis.checkOut(new checkOutRequest { repositoryId = Zsdms, objectId = documentId });
 
-            cmis.checkIn(new checkInRequest { repositoryId = Zsdms, objectId = documentId, contentStream = Content("second") });
+            cmis.checkIn(new checkInRequest { repositoryId = Zsdms, objectId = documentId, contentStream = Stream("second") });
 
             Assert.False(CheckedOut(documentId));
             var content = cmis.getContentStream(new getContentStreamRequest { repositoryId = Zsdms, objectId = documentId }).contentStream;
@@ -52,9 +53,9 @@ namespace Dorneno.Integrations.CMIS.Tests
             var latest = cmis.getObjectOfLatestVersion(new getObjectOfLatestVersionRequest { repositoryId = Zsdms, objectId = "DOCUMENT_f1" }).@object;
             var properties = cmis.getPropertiesOfLatestVersion(new getPropertiesOfLatestVersionRequest { repositoryId = Zsdms, objectId = "DOCUMENT_f1" }).properties;
 
-            Assert.Equal("DOCUMENT_f1", Id(latest.properties, "cmis:objectId"));
-            Assert.Equal("CASE_c1", Id(latest.properties, "cmis:parentId"));
-            Assert.Equal("DOCUMENT_f1", Id(properties, "cmis:objectId"));
+            Assert.Equal("DOCUMENT_f1", Value(latest.properties, "cmis:objectId"));
+            Assert.Equal("CASE_c1", Value(latest.properties, "cmis:parentId"));
+            Assert.Equal("DOCUMENT_f1", Value(properties, "cmis:objectId"));
         }
 
         [Fact]
@@ -62,7 +63,7 @@ namespace Dorneno.Integrations.CMIS.Tests
         {
             var versions = cmis.getAllVersions(new getAllVersionsRequest { repositoryId = Zsdms, objectId = "DOCUMENT_f1" }).objects;
 
-            Assert.Equal(new[] { "DOCUMENT_f1", "DOCUMENT_f1" }, versions.Select(v => Id(v.properties, "cmis:objectId")));
+            Assert.Equal(new[] { "DOCUMENT_f1", "DOCUMENT_f1" }, versions.Select(v => Value(v.properties, "cmis:objectId")));
         }
 
         [Fact]
@@ -92,15 +93,15 @@ namespace Dorneno.Integrations.CMIS.Tests
         {
             var token = DateTime.Now.ToString("yyyyMMddHHmmss");
             var caseId = CreateCase();
-            var kept = CreateDocument(caseId, "kept");
-            var deleted = CreateDocument(caseId, "deleted");
+            var kept = cmis.CreateDocument(Zsdms, caseId, "kept");
+            var deleted = cmis.CreateDocument(Zsdms, caseId, "deleted");
             cmis.updateProperties(new updatePropertiesRequest { repositoryId = Zsdms, objectId = caseId, properties = Properties(new cmisPropertyString { propertyDefinitionId = "zsdms:zaakomschrijving", value = new[] { "changed" } }) });
             cmis.deleteObject(new deleteObjectRequest { repositoryId = Zsdms, objectId = deleted });
 
             var request = new getContentChangesRequest { repositoryId = Zsdms, changeLogToken = token };
             var changes = cmis.getContentChanges(request);
 
-            var seen = changes.objects.objects.Select(o => (Id(o.properties, "cmis:objectId"), o.changeEventInfo.changeType)).ToList();
+            var seen = changes.objects.objects.Select(o => (Value(o.properties, "cmis:objectId"), o.changeEventInfo.changeType)).ToList();
             Assert.Contains((caseId, enumTypeOfChanges.created), seen);
             Assert.Contains((caseId, enumTypeOfChanges.updated), seen);
             Assert.Contains((kept, enumTypeOfChanges.created), seen);
@@ -112,35 +113,13 @@ namespace Dorneno.Integrations.CMIS.Tests
         private string[] Query(string statement, string maxItems, string skipCount = null)
         {
             var objects = cmis.query(new queryRequest { repositoryId = Zsdms, statement = statement, maxItems = maxItems, skipCount = skipCount }).objects.objects;
-            return objects.Select(o => Id(o.properties, "cmis:objectId")).ToArray();
+            return objects.Select(o => Value(o.properties, "cmis:objectId")).ToArray();
         }
 
         private string CreateCase()
         {
-            var name = "V" + Guid.NewGuid().ToString("N").Substring(0, 8);
-            return cmis.createFolder(new createFolderRequest
-            {
-                repositoryId = Zsdms,
-                folderId = "CASETYPE_ct2",
-                properties = Properties(
-                    new cmisPropertyId { propertyDefinitionId = "cmis:objectTypeId", value = new[] { "zsdms:zaakFolder" } },
-                    new cmisPropertyString { propertyDefinitionId = "cmis:name", value = new[] { name } },
-                    new cmisPropertyString { propertyDefinitionId = "zsdms:zaakidentificatie", value = new[] { name } })
-            }).objectId;
-        }
-
-        private string CreateDocument(string caseId, string text)
-        {
-            return cmis.createDocument(new createDocumentRequest
-            {
-                repositoryId = Zsdms,
-                folderId = caseId,
-                properties = Properties(
-                    new cmisPropertyId { propertyDefinitionId = "cmis:objectTypeId", value = new[] { "zsdms:edc" } },
-                    new cmisPropertyString { propertyDefinitionId = "cmis:name", value = new[] { text + ".txt" } },
-                    new cmisPropertyString { propertyDefinitionId = "zsdms:documentIdentificatie", value = new[] { "V" + Guid.NewGuid().ToString("N").Substring(0, 8) } }),
-                contentStream = Content(text)
-            }).objectId;
+            var name = Unique("V");
+            return cmis.CreateFolder(Zsdms, "CASETYPE_ct2", "zsdms:zaakFolder", Text("cmis:name", name), Text("zsdms:zaakidentificatie", name));
         }
 
         private bool CheckedOut(string documentId)
@@ -148,13 +127,5 @@ namespace Dorneno.Integrations.CMIS.Tests
             var properties = cmis.getObject(new getObjectRequest { repositoryId = Zsdms, objectId = documentId }).@object.properties;
             return properties.Items.OfType<cmisPropertyBoolean>().Single(p => p.propertyDefinitionId == "cmis:isVersionSeriesCheckedOut").value[0];
         }
-
-        private static cmisContentStreamType Content(string text) =>
-            new cmisContentStreamType { filename = "v.txt", mimeType = "text/plain", stream = Encoding.UTF8.GetBytes(text) };
-
-        private static cmisPropertiesType Properties(params cmisProperty[] items) => new cmisPropertiesType { Items = items };
-
-        private static string Id(cmisPropertiesType properties, string id) =>
-            properties.Items.OfType<cmisPropertyId>().First(p => p.propertyDefinitionId == id).value[0];
     }
 }
