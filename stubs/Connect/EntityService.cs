@@ -160,10 +160,10 @@ namespace Stubs.Connect
             Add(ent);
             ent.LastModifiedDate = ent.DateCreated;
             ent.CreatedBy = ent.LastModifiedBy = CurrentUser();
-            var caseOfDocument = (ent as CaseDocument)?.Case;
-            if (caseOfDocument != null && Resolve(caseOfDocument) != null)
+            var caseOfDocument = Resolve((ent as CaseDocument)?.Case);
+            if (caseOfDocument != null)
             {
-                Link(ent, Resolve(caseOfDocument), EntityRelationType.Default);
+                Link(ent, caseOfDocument, EntityRelationType.Default);
             }
 
             return Dress(ent);
@@ -246,12 +246,7 @@ namespace Stubs.Connect
         public File InsertFile(File ent)
         {
             Insert(ent);
-            var document = Find<Document>(ent.CollectionIdentifier, ent.ParentCollectionIdentifier);
-            if (document != null)
-            {
-                Link(document, ent, EntityRelationType.Default);
-            }
-
+            LinkToDocument(ent);
             return ent;
         }
 
@@ -348,9 +343,9 @@ namespace Stubs.Connect
                 entity.ExtendedProperties.Add(property);
             }
 
-            if (entity is File file && Find<Document>(file.CollectionIdentifier, file.ParentCollectionIdentifier) != null)
+            if (entity is File file)
             {
-                Link(Find<Document>(file.CollectionIdentifier, file.ParentCollectionIdentifier), file, EntityRelationType.Default);
+                LinkToDocument(file);
             }
 
             return entity;
@@ -392,6 +387,18 @@ namespace Stubs.Connect
             if (!links.Any(l => l.Type == type && IsLink(l, first, second)))
             {
                 links.Add((first.DornenoUniqueID, second.DornenoUniqueID, type));
+            }
+        }
+
+        /// <summary>
+        /// Links a file to the document whose content it holds (its CollectionIdentifier in its ParentCollectionIdentifier).
+        /// </summary>
+        private void LinkToDocument(File file)
+        {
+            var document = Lookup(typeof(Document), file.CollectionIdentifier, file.ParentCollectionIdentifier);
+            if (document != null)
+            {
+                Link(document, file, EntityRelationType.Default);
             }
         }
 
