@@ -22,13 +22,16 @@ namespace Dorneno.Integrations.Configuration
     }
 
     /// <summary>
-    /// Keeps the configuration settings current; Initialize may be called on every request.
+    /// Gives the configuration settings; Initialize may be called on every request.
     /// </summary>
     public class ConfigurationSettingManager
     {
+        /// <summary>
+        /// Loads the settings (once; the configuration system keeps them): throws when the configuration can't be read.
+        /// </summary>
         public void Initialize()
         {
-            ConfigurationManager.RefreshSection("appSettings");
+            ConfigurationManager.GetSection("appSettings");
         }
 
         public string GetValue(string key)
