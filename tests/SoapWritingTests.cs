@@ -67,13 +67,15 @@ namespace Dorneno.Integrations.CMIS.Tests
                 (Zsdms, "CASETYPE_" + caseType.DornenoUniqueID, "zsdms:zkt.omschrijving"),
                 (Zsdms, cmis.CreateDocument(Default, caseId, "x"), "zsdms:documentbeschrijving"),
                 (Default, NewMeeting(), "cmis:title"),
-                (Default, NewFolder(), "cmis:folderNumber")
+                (Default, NewFolder(), "cmis:folderNumber"),
+                (Zsdms, "DOCUMENT_f1", "zsdms:dct.omschrijving")
             };
             foreach (var (repository, objectId, property) in changes)
             {
                 cmis.updateProperties(new updatePropertiesRequest { repositoryId = repository, objectId = objectId, properties = Properties(Text(property, "changed")) });
                 Assert.Equal("changed", Value(GetObject(repository, objectId), property));
             }
+            Assert.Equal("J. Jansen", Value(GetObject(Zsdms, "DOCUMENT_f1"), "zsdms:documentauteur"));
         }
 
         [Fact]

@@ -169,6 +169,9 @@ namespace Stubs.Connect
             return Dress(ent);
         }
 
+        /// <summary>
+        /// Stores the entity; of the extended properties, those sent with a name are set and the others kept.
+        /// </summary>
         public Entity Update(Entity ent)
         {
             var stored = Resolve(ent);
@@ -185,6 +188,21 @@ namespace Stubs.Connect
             ent.DornenoSequence = stored.DornenoSequence;
             ent.LastModifiedDate = DateTime.Now;
             ent.LastModifiedBy = CurrentUser();
+            var properties = (stored.ExtendedProperties ?? new List<ExtendedPropertyValue>()).ToList();
+            foreach (var sent in ent.ExtendedProperties?.Where(p => !string.IsNullOrEmpty(p.Name)) ?? Enumerable.Empty<ExtendedPropertyValue>())
+            {
+                int index = properties.FindIndex(p => Same(p.Name, sent.Name));
+                if (index < 0)
+                {
+                    properties.Add(sent);
+                }
+                else
+                {
+                    properties[index] = sent;
+                }
+            }
+
+            ent.ExtendedProperties = properties;
             if (ent is File file)
             {
                 file.FileVersions = ((File)stored).FileVersions;
