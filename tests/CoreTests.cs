@@ -1,4 +1,5 @@
 using System.Linq;
+using BusinessExceptions;
 using ConnectWrapper.ConnectEntityService;
 using Dorneno.Integrations.CMIS.CMISSVCLibrary;
 using Dorneno.Integrations.CMIS.Extension;
@@ -56,6 +57,19 @@ namespace Dorneno.Integrations.CMIS.Tests
             Assert.Equal("CASE_" + inserted.DornenoUniqueID, properties.OfType<cmisPropertyId>().Single(p => p.propertyDefinitionId == "cmis:objectId").value[0]);
             Assert.Equal("ROUNDTRIP", properties.OfType<cmisPropertyString>().Single(p => p.propertyDefinitionId == "cmis:name").value[0]);
             Assert.Equal("Round trip", properties.OfType<cmisPropertyString>().Single(p => p.propertyDefinitionId == "zsdms:zaakomschrijving").value[0]);
+        }
+
+        [Fact]
+        public void RepositoriesStoreCitizensFindLinkedCompaniesAndReportFailedDeletes()
+        {
+            var setting = EntityServiceSetting.GetSettingsInstance(AppSettingManager.ConfigurationSettingManager);
+            setting.User = "cmis";
+            var connect = ConnectEntityServiceFactory.Instance.Create(setting);
+
+            Citizen citizen = new AddressRepository(connect).InsertCitizen(new Citizen { CollectionIdentifier = "CITIZENS", Identifier = "111222333" }, "CITIZENS");
+            Assert.Equal(citizen.DornenoUniqueID, connect.GetCitizenFromCollection("111222333", "CITIZENS").DornenoUniqueID);
+            Assert.Equal("co1", new CaseRepository(connect).GetLinkedEntity(new CaseRepository(connect).GetCase("c3")).DornenoUniqueID);
+            Assert.Throws<CmisBusinessException>(() => new DocumentRepository(connect).Delete(new CaseDocument { DornenoUniqueID = "missing" }));
         }
     }
 }

@@ -44,6 +44,7 @@ namespace Dorneno.Integrations.CMIS.Tests
         {
             Assert.Equal("Authentication data is empty", Error("zsdmsRepository", null));
             Assert.StartsWith("Exception BE10101", Error("zsdmsRepository", "nobody:x"));
+            Assert.StartsWith("Exception BE10101", Error("zsdmsRepository", "cmis:wrong"));
         }
 
         [Fact]

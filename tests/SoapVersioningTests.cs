@@ -76,6 +76,11 @@ namespace Dorneno.Integrations.CMIS.Tests
                 filter.FilterConditions.Cast<FilterConditionSQL>().Select(c => (c.PropertyName, c.PropertyFilter)));
             Assert.Equal(5, filter.StartRecord);
             Assert.Equal(16, filter.EndRecord);
+
+            filter = QueryParser.ProcessQuery("select * From zsdms:zaakFolder Where zsdms:zaakomschrijving = 'Shed somewhere in town' ORDER BY zsdms:zaakidentificatie", null, null);
+            Assert.Equal("zsdms:zaakFolder", QueryParser.ObjectType);
+            Assert.Equal(("Description", "= 'Shed somewhere in town'"), filter.FilterConditions.Cast<FilterConditionSQL>().Select(c => (c.PropertyName, c.PropertyFilter)).Single());
+            Assert.Throws<NotSupportedException>(() => QueryParser.ProcessQuery("SELECT * FROM zsdms:zaakFolder WHERE zsdms:zaakidentificatie = 'Z1' OR zsdms:zaakidentificatie = 'Z2'", "10", "0"));
         }
 
         [Fact]

@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Text;
 using BusinessExceptions;
@@ -33,10 +34,27 @@ namespace Dorneno.Integrations.CMIS.Tests
             Assert.Equal(caseId, cmis.CreateFolder(Zsdms, "CASETYPE_ct2", "zsdms:zaakFolder", Text("cmis:name", name)));
             string defaultCaseId = cmis.CreateFolder(Default, "CASETYPE_ct2", "zsdms:zaakFolder", Text("cmis:name", Unique("Z")));
             Assert.Contains(defaultCaseId, Children(Default, "CASETYPE_ct2"));
+            Assert.StartsWith("CASE_", cmis.CreateFolder(Zsdms, "CASETYPE_ct2", "zsdms:zaakFolder", Text("cmis:name", Unique("Z")), new cmisPropertyString { propertyDefinitionId = "zsdms:anp.identificatie" }));
 
             string meetingId = cmis.CreateFolder(Default, "MEETINGTYPE_COMMITTEE", "join:meetingobject", Text("cmis:name", Unique("M")), Text("join:secretary", "Ms. Smit"));
             Assert.Contains(meetingId, Children(Default, "MEETINGTYPE_COMMITTEE"));
             Assert.Equal("Ms. Smit", Value(GetObject(Default, meetingId), "join:secretary"));
+            var culture = CultureInfo.CurrentCulture;
+            CultureInfo.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                string afternoonId = cmis.CreateFolder(Default, "MEETINGTYPE_COMMITTEE", "join:meetingobject", Text("cmis:name", Unique("M")),
+                    new cmisPropertyDateTime { propertyDefinitionId = "cmis:startDate", value = new[] { new DateTime(2020, 6, 1, 14, 0, 0) } },
+                    new cmisPropertyDateTime { propertyDefinitionId = "cmis:endDate", value = new[] { new DateTime(2020, 6, 1, 16, 30, 0) } });
+                var setting = EntityServiceSetting.GetSettingsInstance(AppSettingManager.ConfigurationSettingManager);
+                setting.User = "cmis";
+                var stored = ConnectEntityServiceFactory.Instance.Create(setting).GetMeeting(afternoonId.Substring("MEETINGOBJECT_".Length));
+                Assert.Equal(new[] { "14:00:00", "16:30:00" }, new[] { "StartTime", "EndTime" }.Select(name => ((ExtendedPropertyStringValue)stored.ExtendedProperties.First(p => p.Name == name)).Value));
+            }
+            finally
+            {
+                CultureInfo.CurrentCulture = culture;
+            }
 
             string folderId = cmis.CreateFolder(Default, "FOLDERTYPE_ARCHIVE", "join:folderobject", Text("cmis:name", Unique("F")), Text("cmis:folderNumber", "77"));
             Assert.Contains(folderId, Children(Default, "FOLDERTYPE_ARCHIVE"));

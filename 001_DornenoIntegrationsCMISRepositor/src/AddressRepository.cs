@@ -88,11 +88,11 @@ namespace Dorneno.Integrations.CMIS.Repositories
                 return citizen;
             }
 
-            cit = connectService.GetCitizenFromCollection(citizen.Identifier, citizen.CollectionIdentifier);
+            cit = connectService.Insert(citizen) as Citizen;
 
             Logger.Debug($"InsertCitizen : End");
 
-            return citizen;
+            return cit;
 
 
         }

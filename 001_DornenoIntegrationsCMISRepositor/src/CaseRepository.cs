@@ -304,6 +304,7 @@ namespace Dorneno.Integrations.CMIS.Repositories
                         collectionIdentifier = AppSettingManager.GetStringValue("UnknownCitizenCollectionIdentifier");
                         break;
                     case InitiatorTypeEnum.ChamberOfCommerceNumber:
+                    case InitiatorTypeEnum.ChamberOfCommerceSubNumber:
                         entityName = "COMPANY";
                         collectionIdentifier = AppSettingManager.GetStringValue("CompanyCollectionIdentifier");
                         break;

@@ -135,6 +135,7 @@ namespace Dorneno.Integrations.CMIS.Repositories
             if (!deleteResult)
             {
                 Logger.DebugFormat("Deletion failed for document {0}", document.DornenoUniqueID);
+                throw new CmisBusinessException("BE10304");
             }
             Logger.Debug("Delete Document: End");
         }

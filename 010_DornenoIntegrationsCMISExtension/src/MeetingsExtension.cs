@@ -144,8 +144,8 @@ namespace Dorneno.Integrations.CMIS.Extension
             var smdt = WSMappingHelper.GetDateTimeValueFromCmisProperty(cmisProperties, "cmis:endDate");
 
             var meetingDate = mdt.ToString().Split(' ')[0];
-            var start = mdt.ToString().Split(' ')[1];
-            var end = smdt.ToString().Split(' ')[1];
+            var start = mdt.ToString("HH:mm:ss");
+            var end = smdt.ToString("HH:mm:ss");
 
             cmisProperties.Add(WSMappingHelper.createCmisStringProperty("StartTime", "join:startTime", start));
             cmisProperties.Add(WSMappingHelper.createCmisStringProperty("EndTime", "join:endTime", end));

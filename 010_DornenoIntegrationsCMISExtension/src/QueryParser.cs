@@ -4,6 +4,7 @@ namespace Dorneno.Integrations.CMIS.Extension
     using System;
     using System.Collections.Generic;
     using System.Linq;
+    using System.Text.RegularExpressions;
     using System.Xml;
     using ConnectWrapper.ConnectEntityService;
 
@@ -11,6 +12,7 @@ namespace Dorneno.Integrations.CMIS.Extension
     {
         static readonly ILog Logger = LogManager.GetLogger(typeof(QueryParser));
 
+        [field: ThreadStatic]
         public static string ObjectType { get; set; }
 
         static string ReformatObjectIds(string propName, string str)
@@ -32,17 +34,17 @@ namespace Dorneno.Integrations.CMIS.Extension
         {
             Logger.DebugFormat("ProcessQuery: Start");
 
-            string[] whereSeparators = new string[] { "where", "WHERE" };
-            var whereSplits = statement.Split(whereSeparators, StringSplitOptions.None);
+            var whereSeparators = new Regex(@"\swhere\s", RegexOptions.IgnoreCase);
+            var whereSplits = whereSeparators.Split(statement, 2);
             whereSplits[0] = whereSplits[0].TrimEnd();
             var dataPart = string.Empty;
-            string[] fromSeparators = new string[] { " from ", "FROM" };
+            var fromSeparators = new Regex(@"\sfrom\s", RegexOptions.IgnoreCase);
             if (whereSplits.Length > 1)
             {
                 dataPart = whereSplits[1].TrimEnd();
             }
             //Find ObjectType
-            ObjectType = whereSplits[0].Split(fromSeparators, StringSplitOptions.None)[1].Trim();
+            ObjectType = fromSeparators.Split(whereSplits[0], 2)[1].Trim();
 
             var queryDictionary = new Dictionary<string, string>();
 
@@ -88,12 +90,17 @@ namespace Dorneno.Integrations.CMIS.Extension
             Logger.Debug("Query set");
             if (!string.IsNullOrWhiteSpace(dataPart))
             {
-                var statementSplits = dataPart.Split(' ');
+                var statementSplits = Regex.Matches(dataPart, @"'[^']*'|\S+").Cast<Match>().Select(m => m.Value).ToArray();
 
                 var i = 0;
                 foreach (var whereSplit in statementSplits)
                 {
-                    if (queryDictionary.ContainsKey(whereSplit))
+                    if (string.Equals(whereSplit, "OR", StringComparison.OrdinalIgnoreCase) || string.Equals(whereSplit, "NOT", StringComparison.OrdinalIgnoreCase))
+                    {
+                        throw new NotSupportedException($"'{whereSplit}' is not supported in a query.");
+                    }
+
+                    if (queryDictionary.ContainsKey(whereSplit) && i + 2 < statementSplits.Length)
                     {
                         condition = new FilterConditionSQL()
                         {

@@ -16,6 +16,7 @@ namespace Dorneno.Integrations.CMIS.Extension
         private static readonly ILog Logger = LogManager.GetLogger(typeof(WSMappingHelper));
         private static string IDENTIFIER = "Identifier";
         private static string EXTERNALID = "ExternalId";
+        [ThreadStatic]
         internal static XmlDocument XmlDocument;
         internal static XmlDocument GetFieldMapppingContent(string type)
         {
@@ -606,7 +607,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             if (cmisProperties != null)
             {
                 var tmpCmsProp = cmisProperties.Find(prop => prop.propertyDefinitionId == name);
-                if (tmpCmsProp != null)
+                if (tmpCmsProp != null && ((cmisPropertyId)tmpCmsProp).value != null)
                 {
                     tmpValue = ((cmisPropertyId)tmpCmsProp).value[0];
                 }
@@ -620,7 +621,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             if (cmisProperties != null) 
             {
                 var tmpCmsProp = cmisProperties.Find(prop => prop.propertyDefinitionId == name) as cmisPropertyString;
-                if (tmpCmsProp != null)
+                if (tmpCmsProp != null && tmpCmsProp.value != null)
                 {
                     tmpValue = tmpCmsProp.value[0];
                 }
@@ -1135,7 +1136,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             tmpProp.displayName = "Is Latest Version";
             tmpProp.localName = "IsLatestVersion";
             tmpProp.propertyDefinitionId = CmisPropertyDefinitionId.IsLatestVersion;
-            tmpProp.queryName = CmisPropertyDefinitionId.IsMajorVersion;
+            tmpProp.queryName = CmisPropertyDefinitionId.IsLatestVersion;
             tmpProp.value = value;
             return tmpProp;
         }
@@ -1300,7 +1301,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             tmpProp.displayName = "Change Token";
             tmpProp.localName = "changeToken";
             tmpProp.propertyDefinitionId = CmisPropertyDefinitionId.ChangeToken;
-            tmpProp.queryName = CmisPropertyDefinitionId.CheckinComment;
+            tmpProp.queryName = CmisPropertyDefinitionId.ChangeToken;
             tmpProp.value = value;
             return tmpProp;
         }

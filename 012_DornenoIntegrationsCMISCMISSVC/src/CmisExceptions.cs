@@ -17,11 +17,13 @@ namespace Dorneno.Integrations.CMIS.CMISSVC
         /// <summary>
         /// Defines the fault code
         /// </summary>
+        [ThreadStatic]
         private static FaultCode code;
 
         /// <summary>
         /// Defines the fault reason
         /// </summary>
+        [ThreadStatic]
         private static FaultReason reason;
 
         /// <summary>

@@ -1,4 +1,7 @@
 using System;
+using System.ServiceModel;
+using System.ServiceModel.Channels;
+using System.Text;
 using System.Web;
 using log4net;
 using Dorneno.Integrations.CMIS.Common;
@@ -52,7 +55,7 @@ namespace Dorneno.Integrations.CMIS.CMISSVC
             settings.SystemPassword = creadential.Password;
             settings.User = creadential.UserName;
 
-            if (string.IsNullOrWhiteSpace(CONNECTSYSTEMIDENTIFIER))
+            if (string.IsNullOrWhiteSpace(AppSettingManager.GetStringValue(CONNECTSYSTEMIDENTIFIER)))
             {
                 throw new Exception(string.Format("'{0}' is not configured", CONNECTSYSTEMIDENTIFIER));
             }
@@ -73,6 +76,17 @@ namespace Dorneno.Integrations.CMIS.CMISSVC
                 UserName = AuthenticationProvider.UserName,
                 Password = AuthenticationProvider.Password
             };
+
+            // The credentials of this call's own request, not the ones last validated for any request.
+            object property = null;
+            string header = OperationContext.Current != null && OperationContext.Current.IncomingMessageProperties.TryGetValue(HttpRequestMessageProperty.Name, out property)
+                ? ((HttpRequestMessageProperty)property).Headers["Authorization"] : null;
+            if (header != null && header.StartsWith("Basic ", StringComparison.OrdinalIgnoreCase))
+            {
+                string credentials = Encoding.GetEncoding("iso-8859-1").GetString(Convert.FromBase64String(header.Substring(6).Trim()));
+                cred.UserName = credentials.Substring(0, credentials.IndexOf(':'));
+                cred.Password = credentials.Substring(credentials.IndexOf(':') + 1);
+            }
             return cred;
         }
 

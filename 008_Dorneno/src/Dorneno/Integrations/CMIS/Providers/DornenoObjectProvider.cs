@@ -30,7 +30,7 @@ namespace Dorneno.Integrations.CMIS.Providers
             ContentStream contentStream, VersioningState versioningState, string[] policies, AccessControlList addACEs, AccessControlList removeACEs)
         {
             string objectId = string.Empty;
-            if (folderId.ToUpperInvariant().Contains("CASE"))
+            if (folderId?.ToUpperInvariant().Contains("CASE") == true)
             {
             }
 
@@ -87,9 +87,9 @@ namespace Dorneno.Integrations.CMIS.Providers
             bool? overwriteFlag, string changeToken)
         {
             var _return = new TokenedDocumentId();
-            _return.DocumentId = documentId;
             ProviderHelper.ApplicationContext.WSServices.GetWSObjectService(repositoryId)
                 .SetContentStream(ref documentId, ObjectTypeExtension.ToWSCMISEntity(contentStream));
+            _return.DocumentId = documentId;
             return _return;
         }
     }

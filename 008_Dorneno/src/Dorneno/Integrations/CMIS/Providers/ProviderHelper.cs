@@ -92,7 +92,7 @@ namespace Dorneno.Integrations.CMIS.Providers
         {
             ConfigurationSettingManager.Initialize();
 
-            if (string.IsNullOrWhiteSpace(CONNECTSYSTEMIDENTIFIER))
+            if (string.IsNullOrWhiteSpace(ConfigurationSettingManager.GetValue(CONNECTSYSTEMIDENTIFIER)))
             {
                 string message = string.Format($"'{CONNECTSYSTEMIDENTIFIER}' is not configured");
                 throw new Exception(message);
@@ -100,6 +100,7 @@ namespace Dorneno.Integrations.CMIS.Providers
 
             EntityServiceSetting entityServiceSetting = EntityServiceSetting.GetSettingsInstance(ConfigurationSettingManager);
             entityServiceSetting.User = credentials.UserName;
+            entityServiceSetting.SystemPassword = credentials.Password;
             string dornenoLogin = $"{entityServiceSetting.SystemId}\\{entityServiceSetting.User}";
             ApplicationContext applicationContext = new ApplicationContext(entityServiceSetting);
 
