@@ -76,6 +76,48 @@ namespace Dorneno.Integrations.CMIS.Tests
         }
 
         [Fact]
+        public void GetTypeDefinitionDeclaresDatesAsDateTimeAndTimesAsString()
+        {
+            var meeting = Get<TypeDefinition>("defaultRepository/types/join_vergadering").PropertyDefinitions;
+            Assert.Equal(CmisPropertyType.Datetime, meeting.Single(p => p.Id == "cmis:meetingDate").PropertyType);
+            Assert.IsType<PropertyStringDefinition>(meeting.Single(p => p.Id == "join:endTime"));
+        }
+
+        [Fact]
+        public void ToXElementWritesEachValueInItsOwnElement()
+        {
+            var dates = new[] { new DateTime(2020, 1, 20, 19, 30, 0), new DateTime(2020, 1, 21) };
+            var items = new CmisProperty[]
+            {
+                new CmisPropertyBoolean { PropertyDefinitionId = "b", Value = new[] { true, false } },
+                new CmisPropertyDateTime { PropertyDefinitionId = "d", Value = dates },
+                new CmisPropertyDecimal { PropertyDefinitionId = "m", Value = new[] { 1.5m, 2m } },
+                new CmisPropertyHtml { PropertyDefinitionId = "h", Value = new[] { "<p>a</p>", "<p>b</p>" } },
+                new CmisPropertyId { PropertyDefinitionId = "i", Value = new[] { "a", "b" } },
+                new CmisPropertyInteger { PropertyDefinitionId = "n", Value = new[] { 1, 2 } },
+                new CmisPropertyString { PropertyDefinitionId = "s", Value = new[] { "a", "b" } }
+            };
+            XNamespace cmis = NCMIS.OriginalPredefine.Common.CmisCorePrefix;
+            var properties = new CmisObject { Properties = new CmisProperties { Items = items } }.ToXElement().Element(cmis + "properties").Elements().ToList();
+            Assert.Equal(new[] { "propertyBoolean", "propertyDateTime", "propertyDecimal", "propertyHtml", "propertyId", "propertyInteger", "propertyString" }, properties.Select(p => p.Name.LocalName));
+            var values = properties.Select(p => string.Join(" ", p.Elements(cmis + "value").Select(v => v.Value)));
+            Assert.Equal(new[] { "true false", string.Join(" ", CmisPropertyDateTime.ParseDateTime(dates)), "1.5 2", "<p>a</p> <p>b</p>", "a b", "1 2", "a b" }, values);
+            Assert.Empty(new CmisObject { Id = "x" }.ToXElement().Element(cmis + "properties").Elements());
+        }
+
+        [Fact]
+        public void ConversionsAcceptMissingValuesItemsAndObjectId()
+        {
+            Assert.Null(new CmisPropertyBoolean { PropertyDefinitionId = "b" }.SingleValue);
+            Assert.Null(new CmisProperties().Name);
+            var name = new cmisPropertyString { propertyDefinitionId = "cmis:name", value = new[] { "Z1" } };
+            var filtered = NCMISExtension.ObjectTypeExtension.ToNCMISEntity(new cmisObjectType { properties = new cmisPropertiesType { Items = new cmisProperty[] { name } } });
+            Assert.Null(filtered.Id);
+            Assert.Equal("Z1", filtered.Properties.Name.Value[0]);
+            Assert.Empty(NCMISExtension.NavigationTypeExtensions.ToNCMISEntity(new cmisObjectInFolderListType { numItems = "0" }).Objects);
+        }
+
+        [Fact]
         public void GetObjectReadsACase()
         {
             var cmisObject = Get<CmisObject>("zsdmsRepository/objects/CASE_c1");

@@ -41,6 +41,7 @@ namespace Dorneno.Integrations.CMIS.Tests
             var joinTypes = cmis.getTypeChildren(new getTypeChildrenRequest { repositoryId = Default, typeId = "join:root" }).types.types.Select(t => t.id);
             Assert.Contains("zsdms:zaken", joinTypes);
             Assert.Contains("join:vergadering", joinTypes);
+            Assert.Single(joinTypes, id => id == "join:dossier");
             var caseTypes = cmis.getTypeChildren(new getTypeChildrenRequest { repositoryId = Zsdms, typeId = "zsdms:zaken" }).types.types;
             Assert.Equal(new[] { "zsdms:zaaktype" }, caseTypes.Select(t => t.id));
         }
@@ -51,12 +52,15 @@ namespace Dorneno.Integrations.CMIS.Tests
             var type = cmis.getTypeDefinition(new getTypeDefinitionRequest { repositoryId = Zsdms, typeId = "zsdms:zaakFolder" }).type;
             Assert.Equal("zsdms:zaaktype", type.parentId);
             Assert.Equal(enumBaseObjectTypeIds.cmisfolder, type.baseId);
+            Assert.True(cmis.getTypeDefinition(new getTypeDefinitionRequest { repositoryId = Zsdms, typeId = "cmis:folder" }).type.fileable);
         }
 
         [Fact]
         public void GetChildrenWalksCaseTypesCasesAndDocuments()
         {
             Assert.Contains("CASETYPE_ct2", Children(Zsdms, "ZAKEN").Select(Id));
+            var skipped = cmis.getChildren(new getChildrenRequest { repositoryId = Zsdms, folderId = "ZAKEN", skipCount = "1" }).objects.objects;
+            Assert.Equal(Children(Zsdms, "ZAKEN").Skip(1).Select(Id), skipped.Select(o => Id(o.@object)));
             var cases = Children(Zsdms, "CASETYPE_ct1");
             Assert.Contains("CASE_c1", cases.Select(Id));
             Assert.DoesNotContain("CASE_c3", cases.Select(Id));
@@ -128,7 +132,9 @@ namespace Dorneno.Integrations.CMIS.Tests
                 (Zsdms, "/ZAKEN/PERMIT/Z1", "CASE_c1"),
                 (Zsdms, "/ZAKEN/PERMIT/Z1/D1", "DOCUMENT_f1"),
                 (Default, "/JOIN/ZAKEN/PERMIT", "CASETYPE_ct1"),
-                (Default, "/JOIN/MEETINGS/COUNCIL/COUNCIL-2020-01", "MEETINGOBJECT_m1")
+                (Default, "/JOIN/MEETINGS/COUNCIL/COUNCIL-2020-01", "MEETINGOBJECT_m1"),
+                (Default, "/JOIN/FOLDERS/ARCHIVE", "FOLDERTYPE_ARCHIVE"),
+                (Default, "/JOIN/FOLDERS/ARCHIVE/DOSSIER-1", "FOLDEROBJECT_fo1")
             };
             foreach (var (repository, path, id) in paths)
             {

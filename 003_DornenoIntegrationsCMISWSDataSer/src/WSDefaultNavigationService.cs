@@ -236,6 +236,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
             catch (Exception exp)
             {
                 Logger.Error(exp);
+                throw;
             }
             Logger.Debug("GetMeetingTypes: End");
             return meetingTypes.ToArray();
@@ -268,6 +269,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
             catch (Exception exp)
             {
                 Logger.Error(exp);
+                throw;
             }
             Logger.Debug("GetMeetings: End");
             return meetings.ToArray();
@@ -300,6 +302,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
             catch (Exception exp)
             {
                 Logger.Error(exp);
+                throw;
             }
             Logger.Debug("GetFolderTypes: End");
             return meetingTypes.ToArray();
@@ -329,6 +332,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
             catch (Exception exp)
             {
                 Logger.Error(exp);
+                throw;
             }
             Logger.Debug("GetMeetings: End");
             return folders.ToArray();
@@ -350,6 +354,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
             catch (Exception exp)
             {
                 Logger.Error(exp);
+                throw;
             }
 
             return documents.ToArray();
@@ -368,6 +373,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
             catch (Exception exp)
             {
                 Logger.Error(exp);
+                throw;
             }
             return documents.ToArray();
         }

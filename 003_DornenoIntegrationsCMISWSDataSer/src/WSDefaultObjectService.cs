@@ -242,6 +242,23 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                                 return cmisObject;
                             }
                             break;
+                        case "FOLDERS":
+                            if (AppSettingManager.GetBoolValue("ExposeFolders"))
+                            {
+                                if (imprivingArray.Length == 3)
+                                {
+                                    message = string.Format("{0}_{1}", "FOLDERTYPE", message);
+                                }
+                                else if (imprivingArray.Length == 4)
+                                {
+                                    message = string.Format("{0}_{1}", "FOLDEROBJECT", message);
+                                }
+                            }
+                            else
+                            {
+                                return cmisObject;
+                            }
+                            break;
                     }
                 }
                 Logger.Debug("Object as : " + message);

@@ -81,7 +81,8 @@ namespace Dorneno.Integrations.CMIS.WSDataService
         IList<CMISSVCLibrary.cmisTypeDefinitionType> CreateObjectTypes()
         {
             IList<CMISSVCLibrary.cmisTypeDefinitionType> objectTypes = new List<CMISSVCLibrary.cmisTypeDefinitionType>();
-            objectTypes.Add(CreateDefaultRepositoryFolderType());
+            if (!AppSettingManager.GetBoolValue("ExposeFolders"))
+                objectTypes.Add(CreateDefaultRepositoryFolderType());
             objectTypes.Add(CreateJoinType());
 
             bool exposeMeetings = AppSettingManager.GetBoolValue("ExposeMeetings");

@@ -147,7 +147,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
 
             try
             {
-                switch (folderIdType)
+                switch (folderIdType.ToUpperInvariant())
                 {
                     case "CASE":
                         entity = RepositoryFactory.CaseRepository.GetCase(folderObjectId);
@@ -220,6 +220,10 @@ namespace Dorneno.Integrations.CMIS.WSDataService
 
                 return docObjectId;
             }
+            catch (CmisBusinessException)
+            {
+                throw;
+            }
             catch (Exception ex)
             {
                 Logger.Error(ex);
@@ -282,6 +286,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
             catch (Exception ex)
             {
                 Logger.Error(ex);
+                throw new CmisBusinessException("BE10203");
             }
 
             Logger.Debug("GetDocuments: End");

@@ -121,6 +121,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                         if (returnEntity == null)
                         {
                             Logger.Debug("Failed to upload file");
+                            throw new CmisBusinessException("BE10401");
                         }
                     } 
                     repositoryFactory.DocumentRepository.CheckInDocument(docEntity);

@@ -93,6 +93,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
             catch (Exception exception)
             {
                 Logger.Error(exception);
+                throw;
             }
             Logger.Debug("GetDocuments: End");
             return cmisObjects.ToArray();
@@ -137,6 +138,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
             catch (Exception exception)
             {
                 Logger.Error(exception);
+                throw;
             }
             Logger.Debug("GetCases: End");
             return cmisObjects.ToArray();
@@ -160,7 +162,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                 List<ConnectCaseType> caseTypes;
                 if (maxItem == 0)
                 {
-                    caseTypes = RepositoryFactory.CaseTypeRepository.GetAll(AppSettingManager.GetStringValue("CaseTypeCollectionIdentifier")).ToList();
+                    caseTypes = RepositoryFactory.CaseTypeRepository.GetAll(AppSettingManager.GetStringValue("CaseTypeCollectionIdentifier")).Skip(skipCount).ToList();
                 }
                 else
                 {
@@ -189,6 +191,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
             catch (Exception exception)
             {
                 Logger.Error(exception);
+                throw;
             }
             Logger.Debug("GetCaseTypes: End");
             return cmisObjects.ToArray();

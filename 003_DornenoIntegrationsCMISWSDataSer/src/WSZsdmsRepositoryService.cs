@@ -140,7 +140,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                 creatable = true,
                 description = "Folder Type",
                 displayName = "Folder",
-                fileable = false,
+                fileable = true,
                 fulltextIndexed = true,
                 id = "cmis:folder",
                 includedInSupertypeQuery = true,

@@ -12,7 +12,7 @@ namespace NCMISExtension
             {
                 HasMoreItems = cmisObjectInFolderListType.hasMoreItems,
                 NumItems = cmisObjectInFolderListType.numItems,
-                Objects = cmisObjectInFolderListType.objects.Select(o => o.ToNCMISEntity()).ToArray()
+                Objects = cmisObjectInFolderListType.objects?.Select(o => o.ToNCMISEntity()).ToArray() ?? new PathedCmisObject[0]
             };
             return pathedCmisObjectList;
         }

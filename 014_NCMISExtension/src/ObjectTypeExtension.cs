@@ -84,7 +84,7 @@ namespace NCMISExtension
                     ExactAcl = cmisObjectType.exactACL
                 };
 
-                if (cmisObjectType.properties != null && cmisObjectType.properties.Items != null) owObj.Id = (cmisObjectType.properties.Items.FirstOrDefault(i => i != null && i.propertyDefinitionId != null && i.propertyDefinitionId.Equals("cmis:objectId")) as cmisPropertyId).value[0];
+                if (cmisObjectType.properties != null && cmisObjectType.properties.Items != null) owObj.Id = (cmisObjectType.properties.Items.FirstOrDefault(i => i != null && i.propertyDefinitionId != null && i.propertyDefinitionId.Equals("cmis:objectId")) as cmisPropertyId)?.value[0];
             }
             return owObj;
         }
@@ -92,7 +92,7 @@ namespace NCMISExtension
         public static CmisProperties ToNCMISEntity(this cmisPropertiesType properties)
         {
             var cmisProperties = new List<CmisProperty>();
-            cmisProperties.AddRange(properties.Items.ToList().Select(i => i.ToNCMISEntity()));
+            cmisProperties.AddRange((properties.Items ?? new cmisProperty[0]).ToList().Select(i => i.ToNCMISEntity()));
             return new CmisProperties()
             {
                 Items = cmisProperties.ToArray()
@@ -261,7 +261,7 @@ namespace NCMISExtension
             return new ContentStream()
             {
                 Filename = ContentStream.filename,
-                Length = uint.Parse(ContentStream.length),
+                Length = ContentStream.length == null ? 0 : uint.Parse(ContentStream.length),
                 MimeType = ContentStream.mimeType,
                 Stream = ContentStream.stream
             };

@@ -1,4 +1,5 @@
 // Stands in for the NCMIS library (outside code, served by no registry): only what this project calls.
+using System.Linq;
 using System.Runtime.Serialization;
 using System.Xml.Linq;
 
@@ -21,7 +22,7 @@ namespace NCMIS.ObjectModel
 
                 if (this.Value != null)
                 {
-                    property.Add(new XElement(atomNs + "value", this.Value));
+                    property.Add(this.Value.Select(v => new XElement(atomNs + "value", v)));
 
                     if (this.LocalName != null)
                         property.SetAttributeValue("localName", this.LocalName);

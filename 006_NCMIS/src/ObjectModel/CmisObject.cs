@@ -39,7 +39,7 @@ namespace NCMIS.ObjectModel
         public CmisProperty GetProperty(string propertyName)
         {
             CmisProperty property = null;
-            if (Properties != null)
+            if (Properties != null && Properties.Items != null)
             {
                 for (int i = 0; i < Properties.Items.Length; i++)
                 {
@@ -65,7 +65,7 @@ namespace NCMIS.ObjectModel
 
             XElement properties = x.Element(atomNs + "properties");
 
-            foreach (CmisProperty prop in Properties.Items)
+            foreach (CmisProperty prop in Properties?.Items ?? new CmisProperty[0])
             {
                 if (prop != null)
                 {

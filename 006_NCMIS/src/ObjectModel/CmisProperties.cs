@@ -67,7 +67,7 @@ namespace NCMIS.ObjectModel
         {
             CmisProperty item = null;
 
-            foreach (CmisProperty prop in Items)
+            foreach (CmisProperty prop in Items ?? new CmisProperty[0])
             {
                 try
                 {

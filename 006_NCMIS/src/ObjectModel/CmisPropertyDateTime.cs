@@ -15,7 +15,7 @@ namespace NCMIS.ObjectModel
         public DateTime[] Value { get; set; }
 
         [IgnoreDataMember]
-        public DateTime SingleValue { get { return Value.Length > 0 ? Value[0] : DateTime.Now; } }
+        public DateTime SingleValue { get { return Value != null && Value.Length > 0 ? Value[0] : DateTime.Now; } }
 
         public static string[] ParseDateTime(DateTime[] dateTimes)
         {
@@ -35,11 +35,11 @@ namespace NCMIS.ObjectModel
 
             if (this.PropertyDefinitionId != null)
             {
-                property = new XElement(atomNs + "propertyDatetime", new XAttribute("propertyDefinitionId", this.PropertyDefinitionId));
+                property = new XElement(atomNs + "propertyDateTime", new XAttribute("propertyDefinitionId", this.PropertyDefinitionId));
 
                 if (this.Value != null)
                 {
-                    property.Add(new XElement(atomNs + "value", CmisPropertyDateTime.ParseDateTime(this.Value)));
+                    property.Add(CmisPropertyDateTime.ParseDateTime(this.Value).Select(v => new XElement(atomNs + "value", v)));
 
                     if (this.LocalName != null)
                         property.SetAttributeValue("localName", this.LocalName);

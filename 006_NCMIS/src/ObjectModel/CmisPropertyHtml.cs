@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Runtime.Serialization;
 using System.Xml.Linq;
 
@@ -11,7 +12,7 @@ namespace NCMIS.ObjectModel
         public String[] Value { get; set; }
 
         [IgnoreDataMember]
-        public String SingleValue { get { return Value.Length > 0 ? Value[0] : string.Empty; } }
+        public String SingleValue { get { return Value != null && Value.Length > 0 ? Value[0] : string.Empty; } }
 
         public override XElement ToXElement()
         {
@@ -24,7 +25,7 @@ namespace NCMIS.ObjectModel
 
                 if (this.Value != null)
                 {
-                    property.Add(new XElement(atomNs + "value", this.Value));
+                    property.Add(this.Value.Select(v => new XElement(atomNs + "value", v)));
 
                     if (this.LocalName != null)
                         property.SetAttributeValue("localName", this.LocalName);

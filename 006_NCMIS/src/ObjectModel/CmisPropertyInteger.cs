@@ -1,3 +1,4 @@
+using System.Linq;
 using System.Runtime.Serialization;
 using System.Xml.Linq;
 
@@ -10,7 +11,7 @@ namespace NCMIS.ObjectModel
         public int[] Value{ get; set; }
 
         [IgnoreDataMember]
-        public int? SingleValue { get { return Value.Length > 0 ? Value[0] : (int?)null; } }
+        public int? SingleValue { get { return Value != null && Value.Length > 0 ? Value[0] : (int?)null; } }
 
         public override XElement ToXElement()
         {
@@ -23,7 +24,7 @@ namespace NCMIS.ObjectModel
 
                 if (this.Value != null)
                 {
-                    property.Add(new XElement(atomNs + "value", this.Value));
+                    property.Add(this.Value.Select(v => new XElement(atomNs + "value", v)));
 
                     if (this.LocalName != null)
                         property.SetAttributeValue("localName", this.LocalName);

@@ -555,7 +555,7 @@ namespace NCMIS.Produce
       },
       {
             CmisPropertyDefinitionId.EndTime,
-            new PropertyDateTimeDefinition()
+            new PropertyStringDefinition()
             {
                 Id = "join:endTime",
                 Inherited = false,
@@ -578,7 +578,7 @@ namespace NCMIS.Produce
             {
                 Id = "cmis:expirationDate",
                 Inherited = false,
-                PropertyType = CmisPropertyType.String,
+                PropertyType = CmisPropertyType.Datetime,
                 Cardinality = Cardinality.Single,
                 Required = true,
                 QueryName = CmisPropertyDefinitionId.ExpirationDate,
@@ -654,7 +654,7 @@ namespace NCMIS.Produce
             {
                 Id = "cmis:meetingDate",
                 Inherited = false,
-                PropertyType = CmisPropertyType.String,
+                PropertyType = CmisPropertyType.Datetime,
                 Cardinality = Cardinality.Single,
                 Required = true,
                 QueryName = CmisPropertyDefinitionId.MeetingDate,
@@ -688,11 +688,11 @@ namespace NCMIS.Produce
     },
     {
             CmisPropertyDefinitionId.PublicationDate,
-            new PropertyStringDefinition()
+            new PropertyDateTimeDefinition()
             {
                 Id = "cmis:publicationDate",
                 Inherited = false,
-                PropertyType = CmisPropertyType.String,
+                PropertyType = CmisPropertyType.Datetime,
                 Cardinality = Cardinality.Single,
                 Required = true,
                 QueryName = CmisPropertyDefinitionId.PublicationDate,
@@ -726,7 +726,7 @@ namespace NCMIS.Produce
     },
     {
             CmisPropertyDefinitionId.StartTime,
-            new PropertyDateTimeDefinition()
+            new PropertyStringDefinition()
             {
                 Id = "join:startTime",
                 Inherited = false,
@@ -768,7 +768,7 @@ namespace NCMIS.Produce
             {
                 Id = "cmis:activeFromDate",
                 Inherited = false,
-                PropertyType = CmisPropertyType.String,
+                PropertyType = CmisPropertyType.Datetime,
                 Cardinality = Cardinality.Single,
                 Required = true,
                 QueryName = CmisPropertyDefinitionId.ActiveFromDate,
@@ -787,7 +787,7 @@ namespace NCMIS.Produce
             {
                 Id = "cmis:activeUntillDate",
                 Inherited = false,
-                PropertyType = CmisPropertyType.String,
+                PropertyType = CmisPropertyType.Datetime,
                 Cardinality = Cardinality.Single,
                 Required = true,
                 QueryName = CmisPropertyDefinitionId.ActiveUntillDate,
@@ -901,7 +901,7 @@ namespace NCMIS.Produce
             {
                 Id = "zsdms:documentcreatiedatum",
                 Inherited = false,
-                PropertyType = CmisPropertyType.String,
+                PropertyType = CmisPropertyType.Datetime,
                 Cardinality = Cardinality.Single,
                 Required = true,
                 QueryName = CmisPropertyDefinitionId.DocumentDate,
@@ -958,7 +958,7 @@ namespace NCMIS.Produce
             {
                 Id = "zsdms:documentontvangstdatum",
                 Inherited = false,
-                PropertyType = CmisPropertyType.String,
+                PropertyType = CmisPropertyType.Datetime,
                 Cardinality = Cardinality.Single,
                 Required = true,
                 QueryName = CmisPropertyDefinitionId.DateReceived,
@@ -996,7 +996,7 @@ namespace NCMIS.Produce
             {
                 Id = "zsdms:documentverzenddatum",
                 Inherited = false,
-                PropertyType = CmisPropertyType.String,
+                PropertyType = CmisPropertyType.Datetime,
                 Cardinality = Cardinality.Single,
                 Required = true,
                 QueryName = CmisPropertyDefinitionId.DateSent,

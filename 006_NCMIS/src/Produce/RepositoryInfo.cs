@@ -52,23 +52,23 @@ namespace NCMIS.Produce
         public decimal CmisVersionSupported { get; set; }
 
         //Gets or sets the ThinClientUri (optional).
-        [DataMember(Name = "thinClientURI", EmitDefaultValue = false)]
+        [DataMember(Name = "thinClientURI", EmitDefaultValue = false, Order = 12)]
         public string ThinClientUri { get; set; }
 
         //Gets or sets whether changes is incomplete (optional).
-        [DataMember(Name = "changesIncomplete", EmitDefaultValue = false, Order = 12)]
+        [DataMember(Name = "changesIncomplete", EmitDefaultValue = false, Order = 13)]
         public bool ChangesIncomplete { get; set; }
 
         //Gets or sets which base object types changes are visible for (optional).
-        [DataMember(Name = "changesOnType", EmitDefaultValue = false, Order = 13)]
+        [DataMember(Name = "changesOnType", EmitDefaultValue = false, Order = 14)]
         public BaseObjectTypeId[] ChangesOnType { get; set; }
 
         //Gets or sets the principal identifier representing the anyonymous principal (optional).
-        [DataMember(Name = "principalAnonymous", EmitDefaultValue = false, Order = 14)]
+        [DataMember(Name = "principalAnonymous", EmitDefaultValue = false, Order = 15)]
         public string PrincipalAnonymous { get; set; }
 
         //Gets or sets the principal identifier representing the anyone principal (optional).
-        [DataMember(Name = "principalAnyone", EmitDefaultValue = false, Order = 15)]
+        [DataMember(Name = "principalAnyone", EmitDefaultValue = false, Order = 16)]
         public string PrincipalAnyone { get; set; }
     }
 }
