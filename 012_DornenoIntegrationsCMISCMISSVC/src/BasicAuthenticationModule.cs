@@ -27,21 +27,34 @@ namespace Dorneno.Integrations.CMIS.CMISSVC
                 return;
             }
 
-            string header = context.Request.Headers["Authorization"];
+            string[] credentials = DecodeBasic(context.Request.Headers["Authorization"]);
+            if (credentials != null)
+            {
+                new AuthenticationProvider().Validate(credentials[0], credentials[1]);
+                return;
+            }
+
+            context.Response.StatusCode = 401;
+            context.Response.AddHeader("WWW-Authenticate", "Basic realm=\"CMIS\"");
+            context.ApplicationInstance.CompleteRequest();
+        }
+
+        /// <summary>
+        /// The user name and password of a Basic Authorization header, or null when it carries none.
+        /// </summary>
+        internal static string[] DecodeBasic(string header)
+        {
             if (header != null && header.StartsWith("Basic ", StringComparison.OrdinalIgnoreCase))
             {
                 string credentials = Encoding.GetEncoding("iso-8859-1").GetString(Convert.FromBase64String(header.Substring(6).Trim()));
                 int separator = credentials.IndexOf(':');
                 if (separator > 0)
                 {
-                    new AuthenticationProvider().Validate(credentials.Substring(0, separator), credentials.Substring(separator + 1));
-                    return;
+                    return new[] { credentials.Substring(0, separator), credentials.Substring(separator + 1) };
                 }
             }
 
-            context.Response.StatusCode = 401;
-            context.Response.AddHeader("WWW-Authenticate", "Basic realm=\"CMIS\"");
-            context.ApplicationInstance.CompleteRequest();
+            return null;
         }
     }
 }

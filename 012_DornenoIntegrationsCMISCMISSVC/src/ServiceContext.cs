@@ -1,7 +1,6 @@
 using System;
 using System.ServiceModel;
 using System.ServiceModel.Channels;
-using System.Text;
 using System.Web;
 using log4net;
 using Dorneno.Integrations.CMIS.Common;
@@ -81,11 +80,11 @@ namespace Dorneno.Integrations.CMIS.CMISSVC
             object property = null;
             string header = OperationContext.Current != null && OperationContext.Current.IncomingMessageProperties.TryGetValue(HttpRequestMessageProperty.Name, out property)
                 ? ((HttpRequestMessageProperty)property).Headers["Authorization"] : null;
-            if (header != null && header.StartsWith("Basic ", StringComparison.OrdinalIgnoreCase))
+            string[] own = BasicAuthenticationModule.DecodeBasic(header);
+            if (own != null)
             {
-                string credentials = Encoding.GetEncoding("iso-8859-1").GetString(Convert.FromBase64String(header.Substring(6).Trim()));
-                cred.UserName = credentials.Substring(0, credentials.IndexOf(':'));
-                cred.Password = credentials.Substring(credentials.IndexOf(':') + 1);
+                cred.UserName = own[0];
+                cred.Password = own[1];
             }
             return cred;
         }
