@@ -3,6 +3,8 @@ using System.Linq;
 using System.Text;
 using Dorneno.Integrations.CMIS.CMISSVC;
 using Dorneno.Integrations.CMIS.CMISSVCLibrary;
+using Dorneno.Integrations.Configuration;
+using Dorneno.Integrations.DornenoConnect;
 
 namespace Dorneno.Integrations.CMIS.Tests
 {
@@ -11,6 +13,16 @@ namespace Dorneno.Integrations.CMIS.Tests
     /// </summary>
     internal static class CmisTestCalls
     {
+        /// <summary>
+        /// A client of the Connect stand-in logged in as the user cmis.
+        /// </summary>
+        public static IConnectEntityService Connect()
+        {
+            var setting = EntityServiceSetting.GetSettingsInstance(AppSettingManager.ConfigurationSettingManager);
+            setting.User = "cmis";
+            return ConnectEntityServiceFactory.Instance.Create(setting);
+        }
+
         public static string Unique(string prefix) => prefix + "-" + Guid.NewGuid().ToString("N").Substring(0, 8);
 
         public static cmisPropertyString Text(string id, string value) => new cmisPropertyString { propertyDefinitionId = id, value = new[] { value } };

@@ -13,9 +13,7 @@ namespace Dorneno.Integrations.CMIS.Tests
         [Fact]
         public void ConfiguredClientLogsInToConnectAndWrongPasswordIsRefused()
         {
-            var setting = EntityServiceSetting.GetSettingsInstance(AppSettingManager.ConfigurationSettingManager);
-            setting.User = "cmis";
-            var marks = ConnectEntityServiceFactory.Instance.Create(setting).GetCollectionIdentifiers("CASE").Rows.Cast<DataRow>().Select(row => (string)row["Mark"]);
+            var marks = CmisTestCalls.Connect().GetCollectionIdentifiers("CASE").Rows.Cast<DataRow>().Select(row => (string)row["Mark"]);
             Assert.Equal(new[] { AppSettingManager.GetStringValue("CaseCollectionIdentifier") }, marks);
 
             var wrong = EntityServiceSetting.GetSettingsInstance(AppSettingManager.ConfigurationSettingManager);

@@ -5,8 +5,6 @@ using Dorneno.Integrations.CMIS.CMISSVCLibrary;
 using Dorneno.Integrations.CMIS.Extension;
 using Dorneno.Integrations.CMIS.Repositories;
 using Dorneno.Integrations.CMIS.WSDataService;
-using Dorneno.Integrations.Configuration;
-using Dorneno.Integrations.DornenoConnect;
 using Xunit;
 
 namespace Dorneno.Integrations.CMIS.Tests
@@ -35,9 +33,7 @@ namespace Dorneno.Integrations.CMIS.Tests
         [Fact]
         public void CaseInsertedThroughTheRepositoryReadsBackThroughTheMapping()
         {
-            var setting = EntityServiceSetting.GetSettingsInstance(AppSettingManager.ConfigurationSettingManager);
-            setting.User = "cmis";
-            var repositories = new RepositoryFactory(new RepositoryContext { ConnectService = ConnectEntityServiceFactory.Instance.Create(setting) });
+            var repositories = new RepositoryFactory(new RepositoryContext { ConnectService = CmisTestCalls.Connect() });
             var cmisCase = new cmisObjectType
             {
                 properties = new cmisPropertiesType
@@ -62,9 +58,7 @@ namespace Dorneno.Integrations.CMIS.Tests
         [Fact]
         public void RepositoriesStoreCitizensFindLinkedCompaniesAndReportFailedDeletes()
         {
-            var setting = EntityServiceSetting.GetSettingsInstance(AppSettingManager.ConfigurationSettingManager);
-            setting.User = "cmis";
-            var connect = ConnectEntityServiceFactory.Instance.Create(setting);
+            var connect = CmisTestCalls.Connect();
 
             Citizen citizen = new AddressRepository(connect).InsertCitizen(new Citizen { CollectionIdentifier = "CITIZENS", Identifier = "111222333" }, "CITIZENS");
             Assert.Equal(citizen.DornenoUniqueID, connect.GetCitizenFromCollection("111222333", "CITIZENS").DornenoUniqueID);

@@ -8,7 +8,6 @@ using Dorneno.Integrations.CMIS.AuthenticationService;
 using Dorneno.Integrations.CMIS.CMISSVC;
 using Dorneno.Integrations.CMIS.CMISSVCLibrary;
 using Dorneno.Integrations.Configuration;
-using Dorneno.Integrations.DornenoConnect;
 using Xunit;
 using static Dorneno.Integrations.CMIS.Tests.CmisTestCalls;
 
@@ -46,9 +45,7 @@ namespace Dorneno.Integrations.CMIS.Tests
                 string afternoonId = cmis.CreateFolder(Default, "MEETINGTYPE_COMMITTEE", "join:meetingobject", Text("cmis:name", Unique("M")),
                     new cmisPropertyDateTime { propertyDefinitionId = "cmis:startDate", value = new[] { new DateTime(2020, 6, 1, 14, 0, 0) } },
                     new cmisPropertyDateTime { propertyDefinitionId = "cmis:endDate", value = new[] { new DateTime(2020, 6, 1, 16, 30, 0) } });
-                var setting = EntityServiceSetting.GetSettingsInstance(AppSettingManager.ConfigurationSettingManager);
-                setting.User = "cmis";
-                var stored = ConnectEntityServiceFactory.Instance.Create(setting).GetMeeting(afternoonId.Substring("MEETINGOBJECT_".Length));
+                var stored = Connect().GetMeeting(afternoonId.Substring("MEETINGOBJECT_".Length));
                 Assert.Equal(new[] { "14:00:00", "16:30:00" }, new[] { "StartTime", "EndTime" }.Select(name => ((ExtendedPropertyStringValue)stored.ExtendedProperties.First(p => p.Name == name)).Value));
             }
             finally
@@ -75,9 +72,7 @@ namespace Dorneno.Integrations.CMIS.Tests
         [Fact]
         public void UpdatePropertiesChangesCasesCaseTypesDocumentsMeetingsAndFolders()
         {
-            var setting = EntityServiceSetting.GetSettingsInstance(AppSettingManager.ConfigurationSettingManager);
-            setting.User = "cmis";
-            var caseType = ConnectEntityServiceFactory.Instance.Create(setting).Insert(new CaseType { CollectionIdentifier = AppSettingManager.GetStringValue("CaseTypeCollectionIdentifier"), Identifier = Unique("T") });
+            var caseType = Connect().Insert(new CaseType { CollectionIdentifier = AppSettingManager.GetStringValue("CaseTypeCollectionIdentifier"), Identifier = Unique("T") });
             string caseId = NewCase();
             var changes = new[]
             {
