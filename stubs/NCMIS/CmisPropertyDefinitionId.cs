@@ -2,7 +2,7 @@
 namespace NCMIS.ObjectModel.MetaData
 {
     /// <summary>
-    /// Property definition ids: the standard CMIS ids, and the custom ones under which 006's Repository keeps its definitions.
+    /// Property definition ids: the standard CMIS ids, and the custom ones under which NCMIS.Produce.Repository keeps its definitions.
     /// </summary>
     public static class CmisPropertyDefinitionId
     {
