@@ -10,7 +10,7 @@ namespace Dorneno.Integrations.CMIS.Repositories
     public interface ICaseRepository
     {
 
-        IEnumerable<Case> Get(string identifier, int startCount, int endCount);
+        IEnumerable<Case> Get(string identifier, int maxItems, int skipCount);
 
         /// <summary>
         /// Gets the specified id.

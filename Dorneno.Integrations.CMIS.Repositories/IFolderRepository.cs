@@ -48,8 +48,8 @@ namespace Dorneno.Integrations.CMIS.Repositories
         /// <summary>
         /// Creates the folder Type.
         /// </summary>
-        /// <param name="meeting">folder entity.</param>
+        /// <param name="folder">folder entity.</param>
         /// <returns>Created folder Type or throws exception.</returns>
-        Folder Insert(Entity meeting);
+        Folder Insert(Entity folder);
     }
 }

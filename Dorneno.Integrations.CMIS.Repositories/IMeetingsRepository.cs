@@ -27,9 +27,9 @@ namespace Dorneno.Integrations.CMIS.Repositories
         /// <summary>
         /// Updates the specified Meeting Type.
         /// </summary>
-        /// <param name="meetingTypeEntity">The meeting.</param>
+        /// <param name="meetingEntity">The meeting.</param>
         /// <returns>updated Meeting entity.</returns>
-        Meeting Update(Meeting meetingTypeEntity);
+        Meeting Update(Meeting meetingEntity);
 
         /// <summary>
         /// Creates the meeting.
