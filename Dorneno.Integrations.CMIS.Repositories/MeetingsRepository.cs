@@ -11,8 +11,7 @@ namespace Dorneno.Integrations.CMIS.Repositories
     /// <summary>
     /// Repository class to interact with Meeting
     /// </summary>
-    public class 
-    MeetingsRepository : IMeetingsRepository
+    public class MeetingsRepository : IMeetingsRepository
     {
         /// <summary>
         /// The log
