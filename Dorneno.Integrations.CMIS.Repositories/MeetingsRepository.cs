@@ -51,9 +51,9 @@ namespace Dorneno.Integrations.CMIS.Repositories
             Logger.DebugFormat("Identifier={0}", collectionIdentifier);
 
             Filter countFilter = Utility.CreateCountFilter(maxItems, skipCount);
-            var meetingTypes = ConnectService.GetMeetingsFromCollection(collectionIdentifier, countFilter).ToList();
+            var meetings = ConnectService.GetMeetingsFromCollection(collectionIdentifier, countFilter).ToList();
             Logger.DebugFormat("Get CaseList: End");
-            return meetingTypes;
+            return meetings;
         }
 
         /// <summary>
@@ -69,15 +69,15 @@ namespace Dorneno.Integrations.CMIS.Repositories
                 throw new ArgumentNullException("identifier");
             }
 
-            Meeting meetingType = null;
-            meetingType= this.ConnectService.GetMeeting(identifier);
+            Meeting meeting = null;
+            meeting= this.ConnectService.GetMeeting(identifier);
 
-            if (meetingType == null || string.IsNullOrEmpty(meetingType.DornenoUniqueID))
+            if (meeting == null || string.IsNullOrEmpty(meeting.DornenoUniqueID))
             {
                 throw new Exception("Failed to retrive Meeting.");
             }
             Logger.Debug("Get CMeetingsType: End");
-            return meetingType;
+            return meeting;
         }
 
         /// <summary>
@@ -104,8 +104,8 @@ namespace Dorneno.Integrations.CMIS.Repositories
         {
             bool exists = false;
             Meeting MeetingDetails = this.GetMeeting(identifier);
-            Entity[] culturalProperties = this.ConnectService.GetLinkedEntities(MeetingDetails, "MEETING", MeetingDetails.CollectionIdentifier);
-            if (null != culturalProperties && culturalProperties.Length != 0)
+            Entity[] linkedEntities = this.ConnectService.GetLinkedEntities(MeetingDetails, "MEETING", MeetingDetails.CollectionIdentifier);
+            if (null != linkedEntities && linkedEntities.Length != 0)
             {
                 exists = true;
             }
@@ -144,12 +144,12 @@ namespace Dorneno.Integrations.CMIS.Repositories
                 throw new ArgumentNullException("Meeting");
             }
 
-            Meeting meetingtype = null;
+            Meeting createdMeeting = null;
             Logger.DebugFormat("Identifier: {0}", meeting.Identifier);
             Logger.DebugFormat("ExternalID: {0}", meeting.ExternalId);
             try
             {
-                meetingtype = this.ConnectService.Insert(meeting) as Meeting;
+                createdMeeting = this.ConnectService.Insert(meeting) as Meeting;
             }
             catch (Exception ex)
             {
@@ -158,7 +158,7 @@ namespace Dorneno.Integrations.CMIS.Repositories
             }
 
             Logger.Debug("Insert Meeting: End");
-            return meetingtype;
+            return createdMeeting;
         }
     }
 }
