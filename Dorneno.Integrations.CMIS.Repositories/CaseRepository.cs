@@ -96,10 +96,9 @@ namespace Dorneno.Integrations.CMIS.Repositories
             {
                 throw new Exception("Failed to retrive Case.");
             }
-            Case caseEntity = entity as Case;
 
             Logger.DebugFormat($"GetCase : End");
-            return caseEntity;
+            return entity;
         }
 
         /// <summary>

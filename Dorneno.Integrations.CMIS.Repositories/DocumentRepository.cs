@@ -170,8 +170,7 @@ namespace Dorneno.Integrations.CMIS.Repositories
             Document[] documents;
             if (Utility.IsCaseDocumentEnabled())
             {
-                var caseDocuments = connectService.GetCaseDocumentsFromCollection(AppSettingManager.GetStringValue("DocumentCollectionIdentifier"), filter);
-                documents = caseDocuments;
+                documents = connectService.GetCaseDocumentsFromCollection(AppSettingManager.GetStringValue("DocumentCollectionIdentifier"), filter);
             }
             else
             {
