@@ -8,23 +8,21 @@ namespace NCMISExtension
     {
         public static PathedCmisObjectList ToNCMISEntity(this cmisObjectInFolderListType cmisObjectInFolderListType)
         {
-            var pathedCmisObjectList = new PathedCmisObjectList()
+            return new PathedCmisObjectList()
             {
                 HasMoreItems = cmisObjectInFolderListType.hasMoreItems,
                 NumItems = cmisObjectInFolderListType.numItems,
                 Objects = cmisObjectInFolderListType.objects?.Select(o => o.ToNCMISEntity()).ToArray() ?? new PathedCmisObject[0]
             };
-            return pathedCmisObjectList;
         }
 
         public static PathedCmisObject ToNCMISEntity(this cmisObjectInFolderType cmisObjectInFolderType)
         {
-            var pathedCmisObject = new PathedCmisObject()
+            return new PathedCmisObject()
             {
                 Object = cmisObjectInFolderType.@object.ToNCMISEntity(),
                 RelativePathSegment = cmisObjectInFolderType.pathSegment
             };
-            return pathedCmisObject;
         }
 
         public static PathedCmisObjectContainer ToNCMISEntity(this cmisObjectInFolderContainerType cmisObjectInFolderContainerType)
