@@ -72,10 +72,10 @@ namespace NCMISExtension
 
         public static CmisObject ToNCMISEntity(this cmisObjectType cmisObjectType)
         {
-            CmisObject owObj = null;
+            CmisObject cmisObject = null;
             if (cmisObjectType != null)
             {
-                owObj = new CmisObject()
+                cmisObject = new CmisObject()
                 {
                     Acl = cmisObjectType.acl == null ? null : cmisObjectType.acl.ToNCMISEntity(),
                     Properties = cmisObjectType.properties == null ? null : cmisObjectType.properties.ToNCMISEntity(),
@@ -84,9 +84,9 @@ namespace NCMISExtension
                     ExactAcl = cmisObjectType.exactACL
                 };
 
-                if (cmisObjectType.properties != null && cmisObjectType.properties.Items != null) owObj.Id = (cmisObjectType.properties.Items.FirstOrDefault(i => i != null && i.propertyDefinitionId != null && i.propertyDefinitionId.Equals("cmis:objectId")) as cmisPropertyId)?.value[0];
+                if (cmisObjectType.properties != null && cmisObjectType.properties.Items != null) cmisObject.Id = (cmisObjectType.properties.Items.FirstOrDefault(i => i != null && i.propertyDefinitionId != null && i.propertyDefinitionId.Equals("cmis:objectId")) as cmisPropertyId)?.value[0];
             }
-            return owObj;
+            return cmisObject;
         }
 
         public static CmisProperties ToNCMISEntity(this cmisPropertiesType properties)
