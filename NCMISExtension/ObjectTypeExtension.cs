@@ -245,25 +245,25 @@ namespace NCMISExtension
             return wsProperty;
         }
 
-        public static cmisContentStreamType ToWSCMISEntity(this ContentStream ContentStream)
+        public static cmisContentStreamType ToWSCMISEntity(this ContentStream contentStream)
         {
             return new cmisContentStreamType()
             {
-                filename = ContentStream.Filename,
-                length = ContentStream.Length.ToString(),
-                mimeType = ContentStream.MimeType,
-                stream = ContentStream.Stream
+                filename = contentStream.Filename,
+                length = contentStream.Length.ToString(),
+                mimeType = contentStream.MimeType,
+                stream = contentStream.Stream
             };
         }
 
-        public static ContentStream ToNCMISEntity(this cmisContentStreamType ContentStream)
+        public static ContentStream ToNCMISEntity(this cmisContentStreamType contentStream)
         {
             return new ContentStream()
             {
-                Filename = ContentStream.filename,
-                Length = ContentStream.length == null ? 0 : uint.Parse(ContentStream.length),
-                MimeType = ContentStream.mimeType,
-                Stream = ContentStream.stream
+                Filename = contentStream.filename,
+                Length = contentStream.length == null ? 0 : uint.Parse(contentStream.length),
+                MimeType = contentStream.mimeType,
+                Stream = contentStream.stream
             };
         }
         #endregion NCMIS to WS
