@@ -635,13 +635,13 @@ namespace Dorneno.Integrations.CMIS.CMISSVC
             try
             {
                 string objectId = request.objectId;
-                bool response = ServiceContext.ApplicationContext.WSServices.WSVersioningService.CheckOut(request.repositoryId,
+                bool contentCopied = ServiceContext.ApplicationContext.WSServices.WSVersioningService.CheckOut(request.repositoryId,
                                                                ref objectId,
                                                                ref request.extension);
                 Logger.Debug("VersioningService - CheckOut: End");
                 return new checkOutResponse
                 {
-                    contentCopied = response,
+                    contentCopied = contentCopied,
                     objectId = objectId,
                     extension = request.extension
                 };
