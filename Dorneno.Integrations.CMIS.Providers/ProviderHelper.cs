@@ -45,8 +45,7 @@ namespace Dorneno.Integrations.CMIS.Providers
 
         private static Credential GetCreadentials()
         {
-            Credential credential;
-            credential = new Credential();
+            Credential credential = new Credential();
 
             if (WebOperationContext.Current != null)
             {
@@ -128,15 +127,14 @@ namespace Dorneno.Integrations.CMIS.Providers
 
         private static T GetCache<T>(string key)
         {
-            T t;
-            t = default(T);
+            T value = default(T);
 
             if (CurrentContext.Cache.Get(key) != null)
             {
-                t = (T)CurrentContext.Cache.Get(key);
+                value = (T)CurrentContext.Cache.Get(key);
             }
 
-            return t;
+            return value;
         }
 
         private static string GetUserCacheKey(Credential creadential)
