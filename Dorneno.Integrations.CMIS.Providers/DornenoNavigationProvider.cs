@@ -31,8 +31,7 @@ namespace Dorneno.Integrations.CMIS.Providers
         public override PathedCmisObjectContainer[] GetDescendants(string repositoryId, string folderId, int? depth, string filter, IncludeRelationships includeRelationships, string renditionFilter, bool includeAllowableActions, bool includePathSegment)
         {
             PathedCmisObjectContainer _return = DornenoFactory.CreatePathedCmisObjectContainer();
-            PathedCmisObjectContainer[] returnArray = new[] { _return };
-            return returnArray;
+            return new[] { _return };
         }
 
         public override PathedCmisObjectList GetChildren(string repositoryId, string folderId, int? maxItems, int skipCount, string orderBy, string filter,
