@@ -32,17 +32,17 @@ namespace Dorneno.Integrations.CMIS.Providers
 
         public override RepositoryEntry[] GetRepositories()
         {
-            var entry = new List<RepositoryEntry>();
+            var entries = new List<RepositoryEntry>();
 
             Logger.Debug("RepositoryService - GetRepositories: Start");
             foreach (var repositoryService in ProviderHelper.ApplicationContext.WSServices.GetWSRepositoryServices())
             {
                 cmisRepositoryEntryType cmisRepositoryEntryType = repositoryService.GetRepository(null);
-                entry.Add(RepositoryExtension.ToNCMISEntity(cmisRepositoryEntryType));
+                entries.Add(RepositoryExtension.ToNCMISEntity(cmisRepositoryEntryType));
             }
             Logger.Debug("RepositoryService - GetRepositories: End");
           
-            return entry.ToArray();
+            return entries.ToArray();
         }
 
         public override RepositoryEntry GetRepository(string repositoryId)
