@@ -175,8 +175,8 @@ namespace Dorneno.Integrations.CMIS.WSDataService
         {
             Logger.Debug("SetContentStream: Start");
 
-            string objId;
-            string csObjectId = objectId.GetIdentifierFromObject(out objId);
+            string objectPrefix;
+            string csObjectId = objectId.GetIdentifierFromObject(out objectPrefix);
             try
             {
                 var wsFile = repositoryFactory.FileRepository.GetFile(csObjectId);
