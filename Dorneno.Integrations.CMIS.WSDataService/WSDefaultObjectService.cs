@@ -26,12 +26,12 @@ namespace Dorneno.Integrations.CMIS.WSDataService
             Logger.DebugFormat("FolderId: {0}", parentFolderId);
             string parentFolder = string.Empty,
                 objectId = string.Empty,
-                identifier;
-            parentFolder = parentFolderId.GetIdentifierFromObject(out identifier);
+                objectPrefix;
+            parentFolder = parentFolderId.GetIdentifierFromObject(out objectPrefix);
             var isMeetingTypeOrCaseType = false;
-            if (identifier != null)
+            if (objectPrefix != null)
             {
-                switch (identifier)
+                switch (objectPrefix)
                 {
                     case "CASETYPE":
                     case "ZAKEN":
@@ -45,16 +45,16 @@ namespace Dorneno.Integrations.CMIS.WSDataService
             }
             else
             {
-                parentFolderId = parentFolderId.GetIdentifierFromObject(out identifier);
+                parentFolderId = parentFolderId.GetIdentifierFromObject(out objectPrefix);
                 if (properties.Items != null)
                 {
                     var objectType = new cmisObjectType
                     {
                         properties = properties
                     };
-                    if (identifier != null)
+                    if (objectPrefix != null)
                     {
-                        switch (identifier)
+                        switch (objectPrefix)
                         {
                             case "MEETINGTYPE":
                                 objectId = CreateMeetingsEntity(objectType, parentFolderId);
@@ -201,40 +201,40 @@ namespace Dorneno.Integrations.CMIS.WSDataService
             try
             {
                 Logger.Debug("GetObjectByPath: Start");
-                string[] imprivingArray = path.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
-                string message = imprivingArray.Length > 0 ? imprivingArray[imprivingArray.Length - 1] : string.Empty;
-                string identifier = imprivingArray.Length > 2 ? imprivingArray[1] : string.Empty;
-                if (!message.Contains('_') && identifier != null)
+                string[] pathParts = path.Split(new[] { '/' }, StringSplitOptions.RemoveEmptyEntries);
+                string objectId = pathParts.Length > 0 ? pathParts[pathParts.Length - 1] : string.Empty;
+                string rootId = pathParts.Length > 2 ? pathParts[1] : string.Empty;
+                if (!objectId.Contains('_') && rootId != null)
                 {
-                    switch (identifier)
+                    switch (rootId)
                     {
                         case "ZAKEN":
                             if (AppSettingManager.GetBoolValue("ExposeZaken"))
                             {
-                                if (imprivingArray.Length == 3)
+                                if (pathParts.Length == 3)
                                 {
-                                    message = string.Format("{0}_{1}", "CASETYPE", message);
+                                    objectId = string.Format("{0}_{1}", "CASETYPE", objectId);
                                 }
-                                else if (imprivingArray.Length == 4)
+                                else if (pathParts.Length == 4)
                                 {
-                                    message = string.Format("{0}_{1}", "CASE", message);
+                                    objectId = string.Format("{0}_{1}", "CASE", objectId);
                                 }
-                                else if (imprivingArray.Length == 5)
+                                else if (pathParts.Length == 5)
                                 {
-                                    message = string.Format("{0}_{1}", "DOCUMENT", message);
+                                    objectId = string.Format("{0}_{1}", "DOCUMENT", objectId);
                                 }
                             }
                             break;
                         case "MEETINGS":
                             if (AppSettingManager.GetBoolValue("ExposeMeetings"))
                             {
-                                if (imprivingArray.Length == 3)
+                                if (pathParts.Length == 3)
                                 {
-                                    message = string.Format("{0}_{1}", "MEETINGTYPE", message);
+                                    objectId = string.Format("{0}_{1}", "MEETINGTYPE", objectId);
                                 }
-                                else if (imprivingArray.Length == 4)
+                                else if (pathParts.Length == 4)
                                 {
-                                    message = string.Format("{0}_{1}", "MEETINGOBJECT", message);
+                                    objectId = string.Format("{0}_{1}", "MEETINGOBJECT", objectId);
                                 }
                             }
                             else
@@ -245,13 +245,13 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                         case "FOLDERS":
                             if (AppSettingManager.GetBoolValue("ExposeFolders"))
                             {
-                                if (imprivingArray.Length == 3)
+                                if (pathParts.Length == 3)
                                 {
-                                    message = string.Format("{0}_{1}", "FOLDERTYPE", message);
+                                    objectId = string.Format("{0}_{1}", "FOLDERTYPE", objectId);
                                 }
-                                else if (imprivingArray.Length == 4)
+                                else if (pathParts.Length == 4)
                                 {
-                                    message = string.Format("{0}_{1}", "FOLDEROBJECT", message);
+                                    objectId = string.Format("{0}_{1}", "FOLDEROBJECT", objectId);
                                 }
                             }
                             else
@@ -261,8 +261,8 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                             break;
                     }
                 }
-                Logger.Debug("Object as : " + message);
-                cmisObject = GetObject(message, extension);
+                Logger.Debug("Object as : " + objectId);
+                cmisObject = GetObject(objectId, extension);
                 Logger.Debug("GetObjectByPath: End");
             }
             catch (Exception e)
