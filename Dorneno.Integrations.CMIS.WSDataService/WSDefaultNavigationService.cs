@@ -253,8 +253,8 @@ namespace Dorneno.Integrations.CMIS.WSDataService
             hasMoreItems = false;
             try
             {
-                int retstricteMaxValue = _maxItems == 0 ? _maxItems : _maxItems + 1;
-                var retrievedMeetings = this.RepositoryFactory.MeetingRepository.GetMeetings(meetingTypeId, retstricteMaxValue, _skipCount).ToList();
+                int restrictedMaxValue = _maxItems == 0 ? _maxItems : _maxItems + 1;
+                var retrievedMeetings = this.RepositoryFactory.MeetingRepository.GetMeetings(meetingTypeId, restrictedMaxValue, _skipCount).ToList();
 
                 hasMoreItems = _maxItems == 0 ? false : retrievedMeetings.Count > _maxItems;
 
@@ -281,21 +281,21 @@ namespace Dorneno.Integrations.CMIS.WSDataService
         private cmisObjectInFolderType[] GetFolderTypes(int maxItem, int sCount, out bool hasMoreItems)
         {
             Logger.Debug("GetFolderTypes: Start");
-            List<cmisObjectInFolderType> meetingTypes = new List<cmisObjectInFolderType>();
+            List<cmisObjectInFolderType> folderTypes = new List<cmisObjectInFolderType>();
             hasMoreItems = false;
             try
             {
-                var retrievedMeetings = this.RepositoryFactory.GenericRepository.GetCollections("FOLDER");
+                var retrievedFolderTypes = this.RepositoryFactory.GenericRepository.GetCollections("FOLDER");
 
-                Logger.DebugFormat("Folder collection Count: {0}", retrievedMeetings.Count);
+                Logger.DebugFormat("Folder collection Count: {0}", retrievedFolderTypes.Count);
 
-                hasMoreItems = maxItem == 0 ? false : retrievedMeetings.Count > (maxItem + sCount);
+                hasMoreItems = maxItem == 0 ? false : retrievedFolderTypes.Count > (maxItem + sCount);
 
-                if (retrievedMeetings != null)
+                if (retrievedFolderTypes != null)
                 {
-                    meetingTypes.AddRange(retrievedMeetings.Skip(sCount).Take(maxItem == 0 ? retrievedMeetings.Count : maxItem).Select(mt => new cmisObjectInFolderType
+                    folderTypes.AddRange(retrievedFolderTypes.Skip(sCount).Take(maxItem == 0 ? retrievedFolderTypes.Count : maxItem).Select(ft => new cmisObjectInFolderType
                     {
-                        @object = mt.ToWSCmisFolderTypeEntity()
+                        @object = ft.ToWSCmisFolderTypeEntity()
                     }));
                 }
             }
@@ -305,7 +305,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                 throw;
             }
             Logger.Debug("GetFolderTypes: End");
-            return meetingTypes.ToArray();
+            return folderTypes.ToArray();
         }
 
         private cmisObjectInFolderType[] GetFolderObjects(string collectionIdentifier, int maxItem, int sCount, out bool hasMoreItems)
@@ -315,9 +315,9 @@ namespace Dorneno.Integrations.CMIS.WSDataService
             hasMoreItems = false;
             try
             {
-                var retstricteMaxValue = maxItem == 0 ? maxItem : maxItem + 1;
+                var restrictedMaxValue = maxItem == 0 ? maxItem : maxItem + 1;
 
-                var retrievedFolders = this.RepositoryFactory.FolderRepository.GetFolders(collectionIdentifier, retstricteMaxValue, sCount).ToList();
+                var retrievedFolders = this.RepositoryFactory.FolderRepository.GetFolders(collectionIdentifier, restrictedMaxValue, sCount).ToList();
 
                 hasMoreItems = maxItem == 0 ? false : retrievedFolders.Count > maxItem;
 
