@@ -155,9 +155,9 @@ namespace Dorneno.Integrations.CMIS.WSDataService
 
                         if (caseTypes != null && caseTypes.Length > 0)
                         {
-                            foreach (var @caseType in caseTypes)
+                            foreach (var caseType in caseTypes)
                             {
-                                caseCmis = @caseType.ToWSCmisEntity();
+                                caseCmis = caseType.ToWSCmisEntity();
 
                                 cmisObjects.Add(caseCmis);
                             }
@@ -218,9 +218,9 @@ namespace Dorneno.Integrations.CMIS.WSDataService
 
                 Logger.DebugFormat("ChangeLog contains values: {0}", entityChangeLogs.Count);
 
-                var nullObjectsCount= entityChangeLogs.Where(x => x.CmisObject == null).ToList();
+                var nullObjects = entityChangeLogs.Where(x => x.CmisObject == null).ToList();
 
-                Logger.DebugFormat("Null objects: {0}", nullObjectsCount.Count);
+                Logger.DebugFormat("Null objects: {0}", nullObjects.Count);
 
                 entityChangeLogs = entityChangeLogs.Where(x => x.CmisObject != null).OrderBy(m => m.ChangedDateTime).ToList();
 
@@ -465,18 +465,18 @@ namespace Dorneno.Integrations.CMIS.WSDataService
 
                     break;
                 case "CaseDocument":
-                    var caseDogument = entity as CaseDocument;
+                    var caseDocument = entity as CaseDocument;
                     
                     /*From CaseDocument and File get the CaseDocument/File corresponding to the Entity*/
-                    var fileCase = repositoryFactory.FileRepository.Get(caseDogument);                    
+                    var fileCase = repositoryFactory.FileRepository.Get(caseDocument);                    
                     
-                    Logger.DebugFormat("Document details:Id -  {0},Item Key - {1}", caseDogument.Identifier,caseDogument.DornenoUniqueID);
+                    Logger.DebugFormat("Document details:Id -  {0},Item Key - {1}", caseDocument.Identifier,caseDocument.DornenoUniqueID);
 
                     if (fileCase != null)
                     {
                         Logger.DebugFormat("File found for Document ");
 
-                        entityChange.CmisObject = caseDogument.ToWSCmisEntity(caseDogument.Case, fileCase);
+                        entityChange.CmisObject = caseDocument.ToWSCmisEntity(caseDocument.Case, fileCase);
                     }
                     break;
                 case "Document":
@@ -518,11 +518,11 @@ namespace Dorneno.Integrations.CMIS.WSDataService
 
             if (document.GetType().Name.Equals("CASEDOCUMENT", StringComparison.InvariantCultureIgnoreCase))
             {
-                var caseDogument = document as CaseDocument;
+                var caseDocument = document as CaseDocument;
 
-                if (caseDogument != null)
+                if (caseDocument != null)
                 {
-                    caseCmis = caseDogument.ToWSCmisEntity(caseDogument.Case, file);
+                    caseCmis = caseDocument.ToWSCmisEntity(caseDocument.Case, file);
                 }
             }
             else
