@@ -200,7 +200,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                     // Link CASE to DOCUMENT
                     if (!isCaseDocument)
                     {
-                        RepositoryFactory.GenericRepository.LinkEntities(entity as Entity, docEntity as Entity);
+                        RepositoryFactory.GenericRepository.LinkEntities(entity as Entity, docEntity);
                     }
                     if (contentStream != null)
                     {
