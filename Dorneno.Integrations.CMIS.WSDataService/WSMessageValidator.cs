@@ -41,21 +41,21 @@ namespace Dorneno.Integrations.CMIS.WSDataService
         /// <summary>
         /// This method is used to validate mandatory parameter required for invoking any operation.
         /// </summary>
-        /// <param name="tmp"></param>
-        public static void ValidateMandatoryField(string tmp, string param)
+        /// <param name="value"></param>
+        public static void ValidateMandatoryField(string value, string param)
         {
-            if (String.IsNullOrWhiteSpace(tmp))
+            if (String.IsNullOrWhiteSpace(value))
                 throw new CmisBusinessException("VE10102", param);
         }
 
         /// <summary>
         /// This method is used to validate the mandatory properties passed in CMIS message
         /// </summary>
-        /// <param name="tmp">value of the mandatory property</param>
+        /// <param name="value">value of the mandatory property</param>
         /// <param name="param">display name of the property</param>
-        public static void ValidateProperty(string tmp, string param)
+        public static void ValidateProperty(string value, string param)
         {
-            if (String.IsNullOrWhiteSpace(tmp))
+            if (String.IsNullOrWhiteSpace(value))
                 throw new CmisBusinessException("VE10106", param);
         }
 
