@@ -7,7 +7,6 @@ using Dorneno.Integrations.CMIS.Extension;
 using Dorneno.Integrations.CMIS.Repositories;
 using Dorneno.Integrations.DornenoConnect;
 using log4net;
-using DocumentExtension = ConnectWrapper.ConnectEntityService.Document;
 
 namespace Dorneno.Integrations.CMIS.WSDataService
 {
@@ -40,9 +39,9 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                 {
                     string recordId = objectId.Replace(string.Format("{0}_", "DOCUMENT"), string.Empty);
                     var file = repositoryFactory.FileRepository.GetFile(recordId);
-                    DocumentExtension docEntity =
+                    Document docEntity =
                         repositoryFactory.DocumentRepository.GetDocument(file.CollectionIdentifier, file.ParentCollectionIdentifier);
-                    docEntity = repositoryFactory.DocumentRepository.CheckOutDocument(docEntity) as DocumentExtension;
+                    docEntity = repositoryFactory.DocumentRepository.CheckOutDocument(docEntity) as Document;
                     return docEntity != null;
                 }
             }
@@ -72,7 +71,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                 {
                     string recordId = objectId.Replace(string.Format("{0}_", "DOCUMENT"), string.Empty);
                     var file = repositoryFactory.FileRepository.GetFile(recordId);
-                    DocumentExtension docEntity =
+                    Document docEntity =
                         repositoryFactory.DocumentRepository.GetDocument(file.CollectionIdentifier, file.ParentCollectionIdentifier);
 
 
@@ -104,7 +103,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                 {
                     string recordId = objectId.Replace(string.Format("{0}_", "DOCUMENT"), string.Empty);
                     var file = repositoryFactory.FileRepository.GetFile(recordId);
-                    DocumentExtension docEntity =
+                    Document docEntity =
                         repositoryFactory.DocumentRepository.GetDocument(file.CollectionIdentifier, file.ParentCollectionIdentifier);
 
 
@@ -150,9 +149,9 @@ namespace Dorneno.Integrations.CMIS.WSDataService
             {
                 if (objectId.StartsWith("DOCUMENT"))
                 {
-                    var arrId = objectId.Replace(string.Format("{0}_", "DOCUMENT"), string.Empty);
+                    var recordId = objectId.Replace(string.Format("{0}_", "DOCUMENT"), string.Empty);
 
-                    var file = repositoryFactory.FileRepository.GetFile(arrId);
+                    var file = repositoryFactory.FileRepository.GetFile(recordId);
 
                     var document = repositoryFactory.DocumentRepository.GetDocument(
                                                     file.CollectionIdentifier,
