@@ -43,17 +43,17 @@ namespace Dorneno.Integrations.CMIS.WSDataService
             int.TryParse(skipCount, out skipCountVal);
             cmisObjectInFolderType[] cmisObjectsInFolder = null;
             bool hasMoreItems = false;
-            string objectIdentifier;
-            Utility.GetIdentifierFromObject(folderId, out objectIdentifier);
-            if (string.Compare(objectIdentifier, "ZAKEN", StringComparison.InvariantCultureIgnoreCase) == 0)
+            string objectPrefix;
+            Utility.GetIdentifierFromObject(folderId, out objectPrefix);
+            if (string.Compare(objectPrefix, "ZAKEN", StringComparison.InvariantCultureIgnoreCase) == 0)
             {
                 cmisObjectsInFolder = GetCaseTypes(maxItemsVal, skipCountVal, out hasMoreItems);
             }
-            else if (string.Compare(objectIdentifier, "CASETYPE", StringComparison.InvariantCultureIgnoreCase) == 0)
+            else if (string.Compare(objectPrefix, "CASETYPE", StringComparison.InvariantCultureIgnoreCase) == 0)
             {
                 cmisObjectsInFolder = GetCases(folderId, maxItemsVal, skipCountVal, out hasMoreItems);
             }
-            else if (string.Compare(objectIdentifier, "CASE", StringComparison.InvariantCultureIgnoreCase) == 0)
+            else if (string.Compare(objectPrefix, "CASE", StringComparison.InvariantCultureIgnoreCase) == 0)
             {
                 cmisObjectsInFolder = GetDocuments(folderId, maxItemsVal, skipCountVal, out hasMoreItems);
             }
@@ -75,10 +75,10 @@ namespace Dorneno.Integrations.CMIS.WSDataService
         /// </summary>
         /// <param name="folderId"></param>
         /// <param name="maxItem"></param>
-        /// <param name="count"></param>
+        /// <param name="skipCount"></param>
         /// <param name="hasMoreItems"></param>
         /// <returns></returns>
-        private cmisObjectInFolderType[] GetDocuments(string folderId, int maxItem, int count, out bool hasMoreItems)
+        private cmisObjectInFolderType[] GetDocuments(string folderId, int maxItem, int skipCount, out bool hasMoreItems)
         {
             Logger.Debug("GetDocuments: Start");
             var cmisObjects = new List<cmisObjectInFolderType>();
@@ -87,7 +87,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
             try
             {
                 var caseEntity = RepositoryFactory.CaseRepository.GetCase(recordId);
-                cmisObjects = wsDocumentService.GetDocuments(caseEntity, maxItem, count, out hasMoreItems);
+                cmisObjects = wsDocumentService.GetDocuments(caseEntity, maxItem, skipCount, out hasMoreItems);
                 
             }
             catch (Exception exception)
@@ -208,12 +208,12 @@ namespace Dorneno.Integrations.CMIS.WSDataService
             var cmisObjContainerType = new cmisObjectInFolderContainerType();
             try
             {
-                string objectIdentifier = string.Empty;
-                Utility.GetIdentifierFromObject(folderId, out objectIdentifier);
+                string objectPrefix = string.Empty;
+                Utility.GetIdentifierFromObject(folderId, out objectPrefix);
                 cmisObjectType objectType = null;
-                if (string.Compare(objectIdentifier, "CASETYPE", StringComparison.InvariantCultureIgnoreCase) == 0 ||
-                    string.Compare(objectIdentifier, "CASE", StringComparison.InvariantCultureIgnoreCase) == 0 ||
-                    string.Compare(objectIdentifier, "DOCUMENT", StringComparison.InvariantCultureIgnoreCase) == 0)
+                if (string.Compare(objectPrefix, "CASETYPE", StringComparison.InvariantCultureIgnoreCase) == 0 ||
+                    string.Compare(objectPrefix, "CASE", StringComparison.InvariantCultureIgnoreCase) == 0 ||
+                    string.Compare(objectPrefix, "DOCUMENT", StringComparison.InvariantCultureIgnoreCase) == 0)
                 {
 
                     objectType = cmisObject ?? this.ObjectService.GetObject(folderId, null);
@@ -222,7 +222,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                         @object = objectType
                     };
                 }
-                if (string.Compare(objectIdentifier, "CASE", StringComparison.InvariantCultureIgnoreCase) != 0)
+                if (string.Compare(objectPrefix, "CASE", StringComparison.InvariantCultureIgnoreCase) != 0)
                 {
                     cmisObjectInFolderListType childrenList = GetChildren(folderId, string.Empty, "0", "0");
                     List<cmisObjectInFolderContainerType> childrenContainerList = new List<cmisObjectInFolderContainerType>();
@@ -254,9 +254,9 @@ namespace Dorneno.Integrations.CMIS.WSDataService
             try
             {
                 var listCmisObjectParents = new List<cmisObjectParentsType>();
-                string objectIdentifier = string.Empty;
-                var objId = Utility.GetIdentifierFromObject(objectId, out objectIdentifier);
-                if (string.CompareOrdinal(objectIdentifier, "DOCUMENT") == 0)
+                string objectPrefix = string.Empty;
+                var objId = Utility.GetIdentifierFromObject(objectId, out objectPrefix);
+                if (string.CompareOrdinal(objectPrefix, "DOCUMENT") == 0)
                 {
                     var parentFile = this.RepositoryFactory.FileRepository.GetFile(objId);
                     var cases = this.RepositoryFactory.DocumentRepository.GetLinkedCases(parentFile.CollectionIdentifier);
