@@ -89,17 +89,17 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                         {
                             //To create a new management case
                             case "CASETYPE":
-                                var caseType = cmisObject.ToWSEmptyCase();
+                                var emptyCase = cmisObject.ToWSEmptyCase();
                                 try
                                 {
                                     Logger.Debug("Checking if Case already exist.");
-                                    var existingCase = repositoryFactory.CaseRepository.GetCase(caseType.Identifier);
+                                    var existingCase = repositoryFactory.CaseRepository.GetCase(emptyCase.Identifier);
                                     Logger.Debug("Skipping Case insertion as Case already exist.");
                                     return string.Format("{0}_{1}", "CASE", existingCase.DornenoUniqueID);
                                 }
                                 catch (Exception) { }
                                 //insert the case
-                                var createdCase = repositoryFactory.CaseRepository.Insert(caseType);
+                                var createdCase = repositoryFactory.CaseRepository.Insert(emptyCase);
                                 if (createdCase == null)
                                     throw new CmisBusinessException("BE10301");
                                 //map the other properties of the casetype and update it into the case
@@ -122,9 +122,9 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                                 {
                                     Logger.Error(ex);
                                 }
-                                var inserted_case_pobjectId = updatedCase.ToWSCmisEntity(type.DornenoUniqueID).properties.Items.FirstOrDefault(x => x != null && x.propertyDefinitionId == "cmis:objectId") as cmisPropertyId;
-                                if (inserted_case_pobjectId != null)
-                                    return inserted_case_pobjectId.value[0];
+                                var insertedCaseObjectId = updatedCase.ToWSCmisEntity(type.DornenoUniqueID).properties.Items.FirstOrDefault(x => x != null && x.propertyDefinitionId == "cmis:objectId") as cmisPropertyId;
+                                if (insertedCaseObjectId != null)
+                                    return insertedCaseObjectId.value[0];
                                 break;
 
                             case "ZAKEN":
@@ -233,10 +233,10 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                     }
                     else
                     {
-                        var caseDocCurs = repositoryFactory.DocumentRepository.GetLinkedCases(doc).ToList();
-                        if (caseDocCurs != null && caseDocCurs.Any())
+                        var linkedCases = repositoryFactory.DocumentRepository.GetLinkedCases(doc).ToList();
+                        if (linkedCases != null && linkedCases.Any())
                         {
-                            cmisObject = doc.ToWSCmisEntity(caseDocCurs[0], file);
+                            cmisObject = doc.ToWSCmisEntity(linkedCases[0], file);
                         }
                     }
                 }
@@ -296,8 +296,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
 
                 Logger.Debug("Object as : " + last);
 
-                String id = last;
-                newCmisObject = GetObject(id, extension);
+                newCmisObject = GetObject(last, extension);
                 Logger.Debug("GetObjectByPath: End");
             }
             catch (Exception ex)
@@ -340,8 +339,8 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                                 {
                                     break;
                                 }
-                                var update_casetype = cmisObject.ToWSCaseType(caseType);
-                                repositoryFactory.CaseTypeRepository.Update(update_casetype);
+                                var updatedCaseType = cmisObject.ToWSCaseType(caseType);
+                                repositoryFactory.CaseTypeRepository.Update(updatedCaseType);
                                 break;
 
                             case "DOCUMENT":
@@ -363,7 +362,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                         }
                 }
                 else
-                    Logger.DebugFormat("Propeties are null.", Array.Empty<object>());
+                    Logger.DebugFormat("Propeties are null.");
             }
             catch (Exception ex)
             {
