@@ -129,7 +129,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                 if (objectId.StartsWith("CONTENTSTREAM"))
                 {
                     //get the referenced object id
-                    string csObjectId = objectId.Replace(string.Format("{0}_", "CONTENTSTREAM"), string.Empty);
+                    string csObjectId = objectId.Replace(string.Format("{0}_", Constants.PREFIX_CONTENTSTREAM), string.Empty);
 
                     var wsFile = repositoryFactory.FileRepository.GetFile(csObjectId);
                     if (wsFile != null)
@@ -144,7 +144,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                 }
                 else if (objectId.StartsWith("DOCUMENT"))
                 {
-                    string csObjectId = objectId.Replace(string.Format("{0}_", "DOCUMENT"), string.Empty);
+                    string csObjectId = objectId.Replace(string.Format("{0}_", Constants.PREFIX_DOCUMENT), string.Empty);
                     
                     // get the file object
                     var wsFile = repositoryFactory.FileRepository.GetFile(csObjectId);

@@ -166,7 +166,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                         throw new CmisBusinessException("VE102111");
                     }
 
-                    var identifer = objectId.Replace(string.Format("{0}_", "MEETINGOBJECT"),
+                    var identifer = objectId.Replace(string.Format("{0}_", Constants.PREFIX_MEETINGOBJECT),
                         string.Empty);
 
                     if (repositoryFactory.MeetingRepository.ChildExists(identifer))
@@ -184,7 +184,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                     {
                         throw new CmisBusinessException("VE102112");
                     }
-                    var identifer = objectId.Replace(string.Format("{0}_", "FOLDEROBJECT"),
+                    var identifer = objectId.Replace(string.Format("{0}_", Constants.PREFIX_FOLDEROBJECT),
                         string.Empty);
 
                     if (repositoryFactory.FolderRepository.ChildExists(identifer))
@@ -213,15 +213,15 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                             {
                                 if (pathParts.Length == 3)
                                 {
-                                    objectId = string.Format("{0}_{1}", "CASETYPE", objectId);
+                                    objectId = string.Format("{0}_{1}", Constants.PREFIX_CASETYPE, objectId);
                                 }
                                 else if (pathParts.Length == 4)
                                 {
-                                    objectId = string.Format("{0}_{1}", "CASE", objectId);
+                                    objectId = string.Format("{0}_{1}", Constants.PREFIX_CASE, objectId);
                                 }
                                 else if (pathParts.Length == 5)
                                 {
-                                    objectId = string.Format("{0}_{1}", "DOCUMENT", objectId);
+                                    objectId = string.Format("{0}_{1}", Constants.PREFIX_DOCUMENT, objectId);
                                 }
                             }
                             break;
@@ -230,11 +230,11 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                             {
                                 if (pathParts.Length == 3)
                                 {
-                                    objectId = string.Format("{0}_{1}", "MEETINGTYPE", objectId);
+                                    objectId = string.Format("{0}_{1}", Constants.PREFIX_MEETINGCOLLECTION, objectId);
                                 }
                                 else if (pathParts.Length == 4)
                                 {
-                                    objectId = string.Format("{0}_{1}", "MEETINGOBJECT", objectId);
+                                    objectId = string.Format("{0}_{1}", Constants.PREFIX_MEETINGOBJECT, objectId);
                                 }
                             }
                             else
@@ -247,11 +247,11 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                             {
                                 if (pathParts.Length == 3)
                                 {
-                                    objectId = string.Format("{0}_{1}", "FOLDERTYPE", objectId);
+                                    objectId = string.Format("{0}_{1}", Constants.PREFIX_FOLDERCOLLECTION, objectId);
                                 }
                                 else if (pathParts.Length == 4)
                                 {
-                                    objectId = string.Format("{0}_{1}", "FOLDEROBJECT", objectId);
+                                    objectId = string.Format("{0}_{1}", Constants.PREFIX_FOLDEROBJECT, objectId);
                                 }
                             }
                             else
@@ -369,7 +369,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                 WSMappingHelper.CreateCmisPropertyName("Meetings"),
                 WSMappingHelper.CreateCmisPropertyObjectTypeId("join:vergadering"),
                 WSMappingHelper.CreateCmisPropertyBaseTypeId("cmis:folder"),
-                WSMappingHelper.CreateCmisPropertyPath(string.Format("{0}/{1}", Global.GetBasePath(), "MEETINGS")),
+                WSMappingHelper.CreateCmisPropertyPath(string.Format("{0}/{1}", Global.GetBasePath(), Constants.ROOT_ID_MEETING)),
                 WSMappingHelper.CreateCmisPropertyIsImmutable(true),
                 WSMappingHelper.CreateCmisPropertyAllowedChildObjectTypeIds("MEETINGTYPE"),
                 WSMappingHelper.CreateCmisPropertyObjectId("MEETINGS"),
@@ -435,7 +435,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                 WSMappingHelper.CreateCmisPropertyName("Folders"),
                 WSMappingHelper.CreateCmisPropertyObjectTypeId("join:dossier"),
                 WSMappingHelper.CreateCmisPropertyBaseTypeId("cmis:folder"),
-                WSMappingHelper.CreateCmisPropertyPath(string.Format("{0}/{1}", Global.GetBasePath(), "FOLDERS")),
+                WSMappingHelper.CreateCmisPropertyPath(string.Format("{0}/{1}", Global.GetBasePath(), Constants.ROOT_ID_FOLDER)),
                 WSMappingHelper.CreateCmisPropertyIsImmutable(true),
                 WSMappingHelper.CreateCmisPropertyAllowedChildObjectTypeIds("FOLDERTYPE"),
                 WSMappingHelper.CreateCmisPropertyObjectId("FOLDERS"),
@@ -464,7 +464,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                 throw new CmisBusinessException("BE10301");
             }
             return string.Format("{0}_{1}",
-                "MEETINGOBJECT", meetingResult.DornenoUniqueID);
+                Constants.PREFIX_MEETINGOBJECT, meetingResult.DornenoUniqueID);
         }
         private string CreateFoldersEntity(cmisObjectType cmisObject, string parentFolderId)
         {
@@ -481,7 +481,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                 throw new CmisBusinessException("BE10301");
             }
             return string.Format("{0}_{1}",
-                "FOLDEROBJECT", folderResult.DornenoUniqueID);
+                Constants.PREFIX_FOLDEROBJECT, folderResult.DornenoUniqueID);
         }
 
         #endregion

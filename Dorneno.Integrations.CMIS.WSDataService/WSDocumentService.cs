@@ -213,7 +213,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                     }
                 }
                
-                var docObjectId = string.Format("{0}_{1}", "DOCUMENT", docExternalId);
+                var docObjectId = string.Format("{0}_{1}", Constants.PREFIX_DOCUMENT, docExternalId);
 
                 Logger.DebugFormat("Document objectid = '{0}'", docObjectId);
                 Logger.Debug("CreateDocument: End");

@@ -37,7 +37,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                 Logger.DebugFormat("ObjectId: {0}", objectId);
                 if (objectId.StartsWith("DOCUMENT"))
                 {
-                    string recordId = objectId.Replace(string.Format("{0}_", "DOCUMENT"), string.Empty);
+                    string recordId = objectId.Replace(string.Format("{0}_", Constants.PREFIX_DOCUMENT), string.Empty);
                     var file = repositoryFactory.FileRepository.GetFile(recordId);
                     Document docEntity =
                         repositoryFactory.DocumentRepository.GetDocument(file.CollectionIdentifier, file.ParentCollectionIdentifier);
@@ -69,7 +69,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
             {
                 if (objectId.StartsWith("DOCUMENT"))
                 {
-                    string recordId = objectId.Replace(string.Format("{0}_", "DOCUMENT"), string.Empty);
+                    string recordId = objectId.Replace(string.Format("{0}_", Constants.PREFIX_DOCUMENT), string.Empty);
                     var file = repositoryFactory.FileRepository.GetFile(recordId);
                     Document docEntity =
                         repositoryFactory.DocumentRepository.GetDocument(file.CollectionIdentifier, file.ParentCollectionIdentifier);
@@ -101,7 +101,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
             {
                 if (objectId.StartsWith("DOCUMENT"))
                 {
-                    string recordId = objectId.Replace(string.Format("{0}_", "DOCUMENT"), string.Empty);
+                    string recordId = objectId.Replace(string.Format("{0}_", Constants.PREFIX_DOCUMENT), string.Empty);
                     var file = repositoryFactory.FileRepository.GetFile(recordId);
                     Document docEntity =
                         repositoryFactory.DocumentRepository.GetDocument(file.CollectionIdentifier, file.ParentCollectionIdentifier);
@@ -149,7 +149,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
             {
                 if (objectId.StartsWith("DOCUMENT"))
                 {
-                    var recordId = objectId.Replace(string.Format("{0}_", "DOCUMENT"), string.Empty);
+                    var recordId = objectId.Replace(string.Format("{0}_", Constants.PREFIX_DOCUMENT), string.Empty);
 
                     var file = repositoryFactory.FileRepository.GetFile(recordId);
 
@@ -219,7 +219,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                 {
                   
                     var cmisObjectList = new System.Collections.Generic.List<cmisObjectType>();
-                    var recordId = objectId.Replace(string.Format("{0}_", "DOCUMENT"), string.Empty);
+                    var recordId = objectId.Replace(string.Format("{0}_", Constants.PREFIX_DOCUMENT), string.Empty);
                     var file = repositoryFactory.FileRepository.GetFile(recordId);
                     var document = repositoryFactory.DocumentRepository.GetDocument(file);
                     if (file != null && file.FileVersions != null && file.FileVersions.Length > 0)

@@ -82,7 +82,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
         {
             Logger.Debug("GetDocuments: Start");
             var cmisObjects = new List<cmisObjectInFolderType>();
-            var recordId = folderId.Replace(string.Format("{0}_", "CASE"), string.Empty);
+            var recordId = folderId.Replace(string.Format("{0}_", Constants.PREFIX_CASE), string.Empty);
             hasMoreItems = false;
             try
             {
@@ -111,7 +111,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
         {
             Logger.Debug("GetCases: Start");
             var cmisObjects = new List<cmisObjectInFolderType>();
-            var caseTypeIdVal = caseTypeId.Replace(string.Format("{0}_", "CASETYPE"), string.Empty);
+            var caseTypeIdVal = caseTypeId.Replace(string.Format("{0}_", Constants.PREFIX_CASETYPE), string.Empty);
             hasMoreItems = false;
             try
             {

@@ -49,7 +49,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                         WSMappingHelper.CreateCmisPropertyName("Zaken"),
                         WSMappingHelper.CreateCmisPropertyObjectTypeId("zsdms:zaken"),
                         WSMappingHelper.CreateCmisPropertyBaseTypeId("cmis:folder"),
-                        WSMappingHelper.CreateCmisPropertyPath(string.Format("{0}/{1}", Global.GetBasePath(), "ZAKEN")),
+                        WSMappingHelper.CreateCmisPropertyPath(string.Format("{0}/{1}", Global.GetBasePath(), Constants.ROOT_ID_ZAKEN)),
                         WSMappingHelper.CreateCmisPropertyIsImmutable(true),
                         WSMappingHelper.CreateCmisPropertyAllowedChildObjectTypeIds("zsdms:zaaktype"),
                         WSMappingHelper.CreateCmisPropertyObjectId("ZAKEN"),
@@ -95,7 +95,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                                     Logger.Debug("Checking if Case already exist.");
                                     var existingCase = repositoryFactory.CaseRepository.GetCase(emptyCase.Identifier);
                                     Logger.Debug("Skipping Case insertion as Case already exist.");
-                                    return string.Format("{0}_{1}", "CASE", existingCase.DornenoUniqueID);
+                                    return string.Format("{0}_{1}", Constants.PREFIX_CASE, existingCase.DornenoUniqueID);
                                 }
                                 catch (Exception) { }
                                 //insert the case
@@ -174,7 +174,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
 
                 if (objectId.StartsWith("CASE"))
                 {
-                    string identifier = objectId.Replace(string.Format("{0}_", "CASE"), string.Empty);
+                    string identifier = objectId.Replace(string.Format("{0}_", Constants.PREFIX_CASE), string.Empty);
                     if (repositoryFactory.CaseRepository.ChildExists(identifier))
                     {
                         throw new CmisBusinessException("VE10204");
@@ -184,7 +184,7 @@ namespace Dorneno.Integrations.CMIS.WSDataService
 
                 if (objectId.StartsWith("DOCUMENT"))
                 {
-                    string identifier = objectId.Replace(string.Format("{0}_", "DOCUMENT"), string.Empty);
+                    string identifier = objectId.Replace(string.Format("{0}_", Constants.PREFIX_DOCUMENT), string.Empty);
                     var file = repositoryFactory.FileRepository.GetFile(identifier);
                     var document = repositoryFactory.DocumentRepository.GetDocument(file.CollectionIdentifier, file.ParentCollectionIdentifier);
                     repositoryFactory.FileRepository.DeleteFile(file);
@@ -282,15 +282,15 @@ namespace Dorneno.Integrations.CMIS.WSDataService
                 {
                     if (split.Length == 2) //path of a CaseType
                     {
-                        last = string.Format("{0}_{1}", "CASETYPE", last);
+                        last = string.Format("{0}_{1}", Constants.PREFIX_CASETYPE, last);
                     }
                     else if (split.Length == 3)
                     {
-                        last = string.Format("{0}_{1}", "CASE", last);
+                        last = string.Format("{0}_{1}", Constants.PREFIX_CASE, last);
                     }
                     else if (split.Length == 4)
                     {
-                        last = string.Format("{0}_{1}", "DOCUMENT", last);
+                        last = string.Format("{0}_{1}", Constants.PREFIX_DOCUMENT, last);
                     }
                 }
 
