@@ -77,7 +77,7 @@ namespace Dorneno.Integrations.CMIS.Extension
         /// <returns></returns>
         private static cmisObjectType CreateCmisObject(Case entity, String parentId)
         {
-            var _mappingContentNodeName = WSMappingHelper.GetFieldMapppingContent("CASE");
+            WSMappingHelper.GetFieldMapppingContent("CASE");
             var strId = String.Format("{0}_{1}", "CASE", entity.DornenoUniqueID);
             String RelativePath_IN_Dorneno = String.Empty;
             if (entity.CaseType != null)

@@ -20,10 +20,10 @@ namespace Dorneno.Integrations.CMIS.Extension
         /// <returns></returns>
         public static cmisObjectType ToWSCmisEntity(this CaseType entity)
         {
-            var _mappingContentNodeName = WSMappingHelper.GetFieldMapppingContent("CASETYPE");
+            WSMappingHelper.GetFieldMapppingContent("CASETYPE");
             String strId = String.Format("{0}_{1}", "CASETYPE", entity.DornenoUniqueID);
             Logger.DebugFormat("Id :{0}", strId);
-            var obj = new cmisObjectType
+            return new cmisObjectType
             {
                 properties = new cmisPropertiesType
                 {
@@ -43,7 +43,6 @@ namespace Dorneno.Integrations.CMIS.Extension
                     }
                 }
             };
-            return obj;
         }
 
         /// <summary>
@@ -69,7 +68,7 @@ namespace Dorneno.Integrations.CMIS.Extension
         private static void CaseTypeMappings(cmisObjectType cmisObject, CaseType caseTypeEntity)
         {
             var lstCmisProperties = new List<cmisProperty>(cmisObject.properties.Items);
-            var _mappingContentNodeName = WSMappingHelper.GetFieldMapppingContent("CASETYPE");
+            WSMappingHelper.GetFieldMapppingContent("CASETYPE");
             WSMappingHelper.SetConnectEntity(caseTypeEntity, lstCmisProperties, "cmis:name",
                 enumPropertyType.@string);
             WSMappingHelper.SetConnectEntity(caseTypeEntity, lstCmisProperties, "cmis:createdBy",

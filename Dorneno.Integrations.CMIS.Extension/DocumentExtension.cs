@@ -54,7 +54,7 @@ namespace Dorneno.Integrations.CMIS.Extension
         }
         public static File ToWsEmptyFile(this cmisObjectType cmisObject)
         {
-            var fieldConfigurations = WSMappingHelper.GetFieldMapppingContent("DOCUMENT");
+            WSMappingHelper.GetFieldMapppingContent("DOCUMENT");
             var file = new File() { UseVersionManagement = true };
 
             WSMappingHelper.SetIdentifiers(file, cmisObject.properties);
@@ -64,7 +64,7 @@ namespace Dorneno.Integrations.CMIS.Extension
 
         public static File ToWsFile(this cmisObjectType cmisObject, Document document, cmisContentStreamType stream)
         {
-            var fieldConfigurations = WSMappingHelper.GetFieldMapppingContent("DOCUMENT");
+            WSMappingHelper.GetFieldMapppingContent("DOCUMENT");
             var file = new File();
             file.CollectionIdentifier = document.Identifier;//Identification of the document on ZAAKSYSTEM.
             file.ParentCollectionIdentifier = document.CollectionIdentifier; //Identifier of the document on SOURCE SYSTEM. Set the same as ZAAKSYSTEM.
@@ -78,14 +78,14 @@ namespace Dorneno.Integrations.CMIS.Extension
 
         public static void ToWsFile(this cmisObjectType cmisObject, File file)
         {
-            var fieldConfigurations = WSMappingHelper.GetFieldMapppingContent("DOCUMENT");
+            WSMappingHelper.GetFieldMapppingContent("DOCUMENT");
             SetFileProperties(file, cmisObject.properties);
         }
 
 
         private static cmisObjectType CreateCmisObject(Document documentEntity, File fileEntity, string parentId)
         {
-            var fieldConfigurations = WSMappingHelper.GetFieldMapppingContent("DOCUMENT");
+            WSMappingHelper.GetFieldMapppingContent("DOCUMENT");
 
             var properties = new List<cmisProperty>();
             properties.AddRange(GetDocumentCmisProperties(documentEntity));
@@ -163,7 +163,7 @@ namespace Dorneno.Integrations.CMIS.Extension
         private static List<ExtendedPropertyValue> CreateDocumentMapping(cmisObjectType cmisObject,
             Document documentEntity)
         {
-            var fieldConfigurations = WSMappingHelper.GetFieldMapppingContent("DOCUMENT");
+            WSMappingHelper.GetFieldMapppingContent("DOCUMENT");
 
             var parameterList = new List<cmisProperty>(cmisObject.properties.Items);
 

@@ -8,7 +8,7 @@ namespace Dorneno.Integrations.CMIS.Extension
     {
         public static cmisContentStreamType ToWSCmisContentStream(this File fileEntity, byte[] data)
         {
-            var fieldConfigurations = WSMappingHelper.GetFieldMapppingContent("CONTENTSTREAM");
+            WSMappingHelper.GetFieldMapppingContent("CONTENTSTREAM");
 
             return new cmisContentStreamType()
             {
@@ -21,7 +21,7 @@ namespace Dorneno.Integrations.CMIS.Extension
 
         public static File ToWSFile(this cmisObjectType cmisObject, CaseDocument document, cmisContentStreamType stream)
         {
-            var fieldConfigurations = WSMappingHelper.GetFieldMapppingContent("CONTENTSTREAM");
+            WSMappingHelper.GetFieldMapppingContent("CONTENTSTREAM");
             var file = new File();
             file.CollectionIdentifier = document.Identifier;//Identification of the document on ZAAKSYSTEM.
             file.ParentCollectionIdentifier = AppSettingManager.GetStringValue("DocumentCollectionIdentifier"); //Identifier of the document on SOURCE SYSTEM. Set the same as ZAAKSYSTEM.
@@ -32,7 +32,7 @@ namespace Dorneno.Integrations.CMIS.Extension
 
         public static File ToWSFile(this cmisObjectType cmisObject, Document document, cmisContentStreamType stream)
         {
-            var fieldConfigurations = WSMappingHelper.GetFieldMapppingContent("CONTENTSTREAM");
+            WSMappingHelper.GetFieldMapppingContent("CONTENTSTREAM");
             var file = new File();
             file.CollectionIdentifier = document.Identifier;//Identification of the document on ZAAKSYSTEM.
             file.ParentCollectionIdentifier = AppSettingManager.GetStringValue("DocumentCollectionIdentifier"); //Identifier of the document on SOURCE SYSTEM. Set the same as ZAAKSYSTEM.

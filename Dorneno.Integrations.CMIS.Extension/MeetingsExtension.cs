@@ -35,7 +35,7 @@ namespace Dorneno.Integrations.CMIS.Extension
 
         public static cmisObjectType ToWSCmisEntity(this Meeting entity)
         {
-            var mappedFields = WSMappingHelper.GetFieldMapppingContent("MEETINGOBJECT");
+            WSMappingHelper.GetFieldMapppingContent("MEETINGOBJECT");
             string entityId = string.Format("{0}_{1}", "MEETINGOBJECT", entity.DornenoUniqueID);
             var meetingtype = entity.CollectionIdentifier;
 
@@ -75,14 +75,14 @@ namespace Dorneno.Integrations.CMIS.Extension
 
         public static Meeting ToWSMeeting(this cmisObjectType cmisObject, Meeting meetingTypeEntity)
         {
-            var mappedFields = WSMappingHelper.GetFieldMapppingContent("MEETINGOBJECT");
+            WSMappingHelper.GetFieldMapppingContent("MEETINGOBJECT");
 
             return WSConstructMeeting(cmisObject, meetingTypeEntity);
         }
 
         public static Meeting ToWSEmptyMeeting(this cmisObjectType cmisObject, string parentFolderId)
         {
-            var mappedFields = WSMappingHelper.GetFieldMapppingContent("MEETINGOBJECT");
+            WSMappingHelper.GetFieldMapppingContent("MEETINGOBJECT");
 
             Meeting meetingEntity = WSMappingHelper.GetEmptyEntity<Meeting>(cmisObject.properties);
 

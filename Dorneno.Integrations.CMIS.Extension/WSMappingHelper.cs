@@ -1051,15 +1051,13 @@ namespace Dorneno.Integrations.CMIS.Extension
 
         public static cmisPropertyId CreateCmisPropertyAsObjectId(string value)
         {
-            var name = value;
-
             var tmpProp = new cmisPropertyId();
             tmpProp.displayName = "ObjectId";
             tmpProp.localName = "ObjectId";
             tmpProp.propertyDefinitionId = CmisPropertyDefinitionId.ObjectId;
             tmpProp.queryName = CmisPropertyDefinitionId.ObjectId;
             if (value != null) {
-                tmpProp.value = new string[] { name };
+                tmpProp.value = new string[] { value };
             }
             return tmpProp;
         }
