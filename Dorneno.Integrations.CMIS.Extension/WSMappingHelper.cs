@@ -73,13 +73,13 @@ namespace Dorneno.Integrations.CMIS.Extension
                     break;
             }
 
-            var test = new XmlDocument();
+            var mappingDocument = new XmlDocument();
 
             if (resFilestream != null)
             {
                 StreamReader reader = new StreamReader(resFilestream);
-                test.LoadXml(reader.ReadToEnd());
-                XmlDocument = test;
+                mappingDocument.LoadXml(reader.ReadToEnd());
+                XmlDocument = mappingDocument;
             }
             return XmlDocument;
         }
@@ -195,7 +195,7 @@ namespace Dorneno.Integrations.CMIS.Extension
         private static object GetPropertyValue(object entity, string propertyName, out string displayName, out string localName, out string propertyDefinitionId, bool extendedProperty = false)
         {
             Type entityType = entity.GetType();
-            object tmpProp = null;
+            object value = null;
             if (extendedProperty == true)
             {
                 IEnumerable<ExtendedPropertyValue> extProps = entityType.GetProperty("ExtendedProperties").GetValue(entity, null) as IEnumerable<ExtendedPropertyValue>;
@@ -204,36 +204,36 @@ namespace Dorneno.Integrations.CMIS.Extension
                     ExtendedPropertyValue extProp = extProps.ToList().Find(m => m.Name == propertyName.Split('_')[0]);
                     if (extProp != null)
                     {
-                        var t = extProp.GetType().Name;
-                        switch (t)
+                        var typeName = extProp.GetType().Name;
+                        switch (typeName)
                         {
                             case "ExtendedPropertyStringValue":
-                                var tmp = extProp as ExtendedPropertyStringValue;
-                                if (tmp != null)
+                                var stringValue = extProp as ExtendedPropertyStringValue;
+                                if (stringValue != null)
                                 {
-                                    tmpProp = tmp.Value;
+                                    value = stringValue.Value;
                                 }
                                 break;
                             case "ExtendedPropertyBooleanValue":
-                                var t1 = extProp as ExtendedPropertyBooleanValue;
-                                tmpProp = false;
-                                if (t1 != null)
+                                var booleanValue = extProp as ExtendedPropertyBooleanValue;
+                                value = false;
+                                if (booleanValue != null)
                                 {
-                                    tmpProp = t1.Value;
+                                    value = booleanValue.Value;
                                 }
                                 break;
                             case "ExtendedPropertyDateTimeValue":
-                                var t2 = extProp as ExtendedPropertyDateTimeValue;
-                                if (t2 != null)
+                                var dateTimeValue = extProp as ExtendedPropertyDateTimeValue;
+                                if (dateTimeValue != null)
                                 {
-                                    tmpProp = t2.Value;
+                                    value = dateTimeValue.Value;
                                 }
                                 break;
                             case "ExtendedPropertyIntegerValue":
-                                var t3 = extProp as ExtendedPropertyIntegerValue;
-                                if (t3 != null)
+                                var integerValue = extProp as ExtendedPropertyIntegerValue;
+                                if (integerValue != null)
                                 {
-                                    tmpProp = t3.Value;
+                                    value = integerValue.Value;
                                 }
                                 break;
                         }
@@ -242,14 +242,14 @@ namespace Dorneno.Integrations.CMIS.Extension
             }
             else
             {
-                tmpProp = entityType.GetProperty(propertyName).GetValue(entity, null);
+                value = entityType.GetProperty(propertyName).GetValue(entity, null);
             }
 
             displayName = GetDisplayNameFromEntityProperty(propertyName);
             localName = GetLocalNameFromEntityProperty(propertyName);
             propertyDefinitionId = GetPropertyDefinitionIdFromEntityProperty(propertyName);
-            Logger.DebugFormat("PropertyName: {0} - Value: {1}", propertyName, tmpProp);
-            return tmpProp;
+            Logger.DebugFormat("PropertyName: {0} - Value: {1}", propertyName, value);
+            return value;
         }
 
         private static string GetPropertyDefinitionIdFromEntityProperty(string propertyName)
@@ -551,7 +551,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             cmisProperty tmpCmsProp = null;
 
             tmpCmsProp = GetCmisPropertyNameWithValue(cmisProperties, propertyName);
-            Type t = entity.GetType();
+            Type entityType = entity.GetType();
             try
             {
                 switch (propertyType)
@@ -560,35 +560,35 @@ namespace Dorneno.Integrations.CMIS.Extension
                         if (tmpCmsProp != null)
                         {
                             Logger.DebugFormat("Property: {0} - Value:{1}", connectPropertyName, ((cmisPropertyBoolean)tmpCmsProp).value[0]);
-                            t.GetProperty(connectPropertyName).SetValue(entity, ((cmisPropertyBoolean)tmpCmsProp).value[0], null);
+                            entityType.GetProperty(connectPropertyName).SetValue(entity, ((cmisPropertyBoolean)tmpCmsProp).value[0], null);
                         }
                         break;
                     case enumPropertyType.datetime:
                         if (tmpCmsProp != null)
                         {
                             Logger.DebugFormat("Property: {0} - Value:{1}", connectPropertyName, ((cmisPropertyDateTime)tmpCmsProp).value[0]);
-                            t.GetProperty(connectPropertyName).SetValue(entity, ((cmisPropertyDateTime)tmpCmsProp).value[0], null);
+                            entityType.GetProperty(connectPropertyName).SetValue(entity, ((cmisPropertyDateTime)tmpCmsProp).value[0], null);
                         }
                         break;
                     case enumPropertyType.@string:
                         if (tmpCmsProp != null)
                         {
                             Logger.DebugFormat("Property: {0} - Value:{1}", connectPropertyName, ((cmisPropertyString)tmpCmsProp).value[0]);
-                            t.GetProperty(connectPropertyName).SetValue(entity, ((cmisPropertyString)tmpCmsProp).value[0], null);
+                            entityType.GetProperty(connectPropertyName).SetValue(entity, ((cmisPropertyString)tmpCmsProp).value[0], null);
                         }
                         break;
                     case enumPropertyType.integer:
                         if (tmpCmsProp != null)
                         {
                             Logger.DebugFormat("Property: {0} - Value:{1}", connectPropertyName, ((cmisPropertyInteger)tmpCmsProp).value[0]);
-                            t.GetProperty(connectPropertyName).SetValue(entity, ((cmisPropertyInteger)tmpCmsProp).value[0], null);
+                            entityType.GetProperty(connectPropertyName).SetValue(entity, ((cmisPropertyInteger)tmpCmsProp).value[0], null);
                         }
                         break;
                     case enumPropertyType.id:
                         if (tmpCmsProp != null)
                         {
                             Logger.DebugFormat("Property: {0} - Value:{1}", connectPropertyName, ((cmisPropertyId)tmpCmsProp).value[0]);
-                            t.GetProperty(connectPropertyName).SetValue(entity, ((cmisPropertyId)tmpCmsProp).value[0], null);
+                            entityType.GetProperty(connectPropertyName).SetValue(entity, ((cmisPropertyId)tmpCmsProp).value[0], null);
                         }
                         break;
                 }
@@ -675,12 +675,12 @@ namespace Dorneno.Integrations.CMIS.Extension
         public static ExtendedPropertyStringValue SetExtendedStringValueForBsn(List<cmisProperty> cmisProperties, string name)
         {
             ExtendedPropertyStringValue tmpExtendProp = new ExtendedPropertyStringValue();
-            var name1 = GetConnectPropertyFromPropertyDefinitionId(name);
+            var connectName = GetConnectPropertyFromPropertyDefinitionId(name);
 
             var tmpCmsProp = (cmisPropertyInteger)cmisProperties.Find(prop => prop.propertyDefinitionId == name);
             if (tmpCmsProp != null)
             {
-                tmpExtendProp.Name = name1;
+                tmpExtendProp.Name = connectName;
                 if (tmpCmsProp.value != null)
                 {
                     tmpExtendProp.Value = tmpCmsProp.value[0].ToString();
@@ -694,12 +694,12 @@ namespace Dorneno.Integrations.CMIS.Extension
         public static ExtendedPropertyBooleanValue GetExtendedStringValueAsBool(List<cmisProperty> cmisProperties, string name)
         {
             ExtendedPropertyBooleanValue tmpExtendProp = new ExtendedPropertyBooleanValue();
-            var name1 = GetConnectPropertyFromPropertyDefinitionId(name);
+            var connectName = GetConnectPropertyFromPropertyDefinitionId(name);
             
             var tmpCmsProp = (cmisPropertyString)cmisProperties.Find(prop => prop.propertyDefinitionId == name);
             if (tmpCmsProp != null)
             {
-                tmpExtendProp.Name = name1;
+                tmpExtendProp.Name = connectName;
                 if (tmpCmsProp.value != null)
                 {
                     bool tmpValue;
@@ -725,12 +725,12 @@ namespace Dorneno.Integrations.CMIS.Extension
         public static ExtendedPropertyStringValue GetExtendedStringValue(List<cmisProperty> cmisProperties, string name)
         {
             ExtendedPropertyStringValue tmpExtendProp = new ExtendedPropertyStringValue();
-            var name1 = GetConnectPropertyFromPropertyDefinitionId(name).Split('_')[0];
+            var connectName = GetConnectPropertyFromPropertyDefinitionId(name).Split('_')[0];
 
             var tmpCmsProp = (cmisPropertyString)cmisProperties.Find(prop => prop.propertyDefinitionId == name);
             if (tmpCmsProp != null)
             {
-                tmpExtendProp.Name = name1;
+                tmpExtendProp.Name = connectName;
                 if (tmpCmsProp.value != null) {
                     tmpExtendProp.Value = tmpCmsProp.value[0];
                 }
@@ -744,9 +744,9 @@ namespace Dorneno.Integrations.CMIS.Extension
         {
             ExtendedPropertyStringValue tmpExtendProp = new ExtendedPropertyStringValue();
 
-            var PropertyDefinitionId = GetPropertyDefinitionIdFromEntityProperty(connectName);
+            var propertyDefinitionId = GetPropertyDefinitionIdFromEntityProperty(connectName);
 
-            var tmpCmsProp = (cmisPropertyString)cmisProperties.Find(prop => prop.propertyDefinitionId == PropertyDefinitionId);
+            var tmpCmsProp = (cmisPropertyString)cmisProperties.Find(prop => prop.propertyDefinitionId == propertyDefinitionId);
 
             if (tmpCmsProp != null)
             {
@@ -764,12 +764,12 @@ namespace Dorneno.Integrations.CMIS.Extension
         public static ExtendedPropertyDateTimeValue GetExtendedDateTimeValue(List<cmisProperty> cmisProperties, string name)
         {
             ExtendedPropertyDateTimeValue tmpExtendProp = new ExtendedPropertyDateTimeValue();
-            var name1 = GetConnectPropertyFromPropertyDefinitionId(name);
+            var connectName = GetConnectPropertyFromPropertyDefinitionId(name);
 
             var tmpCmsProp = (cmisPropertyDateTime)cmisProperties.Find(prop => prop.propertyDefinitionId == name);
             if (tmpCmsProp != null)
             {
-                tmpExtendProp.Name = name1;
+                tmpExtendProp.Name = connectName;
                 tmpExtendProp.Value = tmpCmsProp.value[0];
             }
 
@@ -800,12 +800,12 @@ namespace Dorneno.Integrations.CMIS.Extension
         public static ExtendedPropertyBooleanValue GetExtendedBooleanValue(List<cmisProperty> cmisProperties, string name)
         {
             ExtendedPropertyBooleanValue tmpExtendProp = new ExtendedPropertyBooleanValue();
-            var name1 = GetConnectPropertyFromPropertyDefinitionId(name);
+            var connectName = GetConnectPropertyFromPropertyDefinitionId(name);
 
             var tmpCmsProp = (cmisPropertyBoolean)cmisProperties.Find(prop => prop.propertyDefinitionId == name);
             if (tmpCmsProp != null)
             {
-                tmpExtendProp.Name = name1;
+                tmpExtendProp.Name = connectName;
                 tmpExtendProp.Value = tmpCmsProp.value[0];
             }
 
@@ -836,12 +836,12 @@ namespace Dorneno.Integrations.CMIS.Extension
         public static ExtendedPropertyIntegerValue GetExtendedIntegerValue(List<cmisProperty> cmisProperties, string name)
         {
             ExtendedPropertyIntegerValue tmpExtendProp = new ExtendedPropertyIntegerValue();
-            var name1 = GetConnectPropertyFromPropertyDefinitionId(name);
+            var connectName = GetConnectPropertyFromPropertyDefinitionId(name);
 
             var tmpCmsProp = (cmisPropertyInteger)cmisProperties.Find(prop => prop.propertyDefinitionId == name);
             if (tmpCmsProp != null)
             {
-                tmpExtendProp.Name = name1;
+                tmpExtendProp.Name = connectName;
                 tmpExtendProp.Value = Convert.ToInt32(tmpCmsProp.value[0]);
             }
 
@@ -869,11 +869,11 @@ namespace Dorneno.Integrations.CMIS.Extension
             return tmpExtendProp;
         }
 
-        public static InitiatorTypeEnum FetchAddressType(cmisObjectType tmpObj, ref string addressIdentifier)
+        public static InitiatorTypeEnum FetchAddressType(cmisObjectType cmisObject, ref string addressIdentifier)
         {
             var addressType = InitiatorTypeEnum.NONE;
             Logger.Debug("FetchAddressType: Start");
-            addressIdentifier = WSMappingHelper.GetIntegerValueFromCmisProperty(tmpObj.properties.Items.ToList(), "zsdms:inp.bsn").ToString();
+            addressIdentifier = WSMappingHelper.GetIntegerValueFromCmisProperty(cmisObject.properties.Items.ToList(), "zsdms:inp.bsn").ToString();
             if (!string.IsNullOrWhiteSpace(addressIdentifier) && addressIdentifier != "0")
             {
                 Logger.Debug("zsdms:inp.bsn :" + addressIdentifier);
@@ -881,7 +881,7 @@ namespace Dorneno.Integrations.CMIS.Extension
                 return addressType;
             }
 
-            addressIdentifier = WSMappingHelper.GetStringValueFromCmisProperty(tmpObj.properties.Items.ToList(), "zsdms:anp.identificatie");
+            addressIdentifier = WSMappingHelper.GetStringValueFromCmisProperty(cmisObject.properties.Items.ToList(), "zsdms:anp.identificatie");
             if (!string.IsNullOrWhiteSpace(addressIdentifier))
             {
                 Logger.Debug("zsdms:anp.identificatie :" + addressIdentifier);
@@ -889,7 +889,7 @@ namespace Dorneno.Integrations.CMIS.Extension
                 return addressType;
             }
 
-            addressIdentifier = WSMappingHelper.GetIntegerValueFromCmisProperty(tmpObj.properties.Items.ToList(), "zsdms:inn.nnpId").ToString();
+            addressIdentifier = WSMappingHelper.GetIntegerValueFromCmisProperty(cmisObject.properties.Items.ToList(), "zsdms:inn.nnpId").ToString();
             if (!string.IsNullOrWhiteSpace(addressIdentifier) && addressIdentifier != "0")
             {
                 Logger.Debug("zsdms:inn.nnpId :" + addressIdentifier);
@@ -897,7 +897,7 @@ namespace Dorneno.Integrations.CMIS.Extension
                 return addressType;
             }
 
-            addressIdentifier = WSMappingHelper.GetStringValueFromCmisProperty(tmpObj.properties.Items.ToList(), "zsdms:ann.identificatie");
+            addressIdentifier = WSMappingHelper.GetStringValueFromCmisProperty(cmisObject.properties.Items.ToList(), "zsdms:ann.identificatie");
             if (!string.IsNullOrWhiteSpace(addressIdentifier))
             {
                 Logger.Debug("zsdms:ann.identificatie :" + addressIdentifier);
@@ -905,7 +905,7 @@ namespace Dorneno.Integrations.CMIS.Extension
                 return addressType;
             }
 
-            addressIdentifier = WSMappingHelper.GetStringValueFromCmisProperty(tmpObj.properties.Items.ToList(), "zsdms:medewerkeridentificatie");
+            addressIdentifier = WSMappingHelper.GetStringValueFromCmisProperty(cmisObject.properties.Items.ToList(), "zsdms:medewerkeridentificatie");
             if (!string.IsNullOrWhiteSpace(addressIdentifier))
             {
                 Logger.Debug("zsdms:medewerkeridentificatie :" + addressIdentifier);
@@ -913,7 +913,7 @@ namespace Dorneno.Integrations.CMIS.Extension
                 return addressType;
             }
 
-            addressIdentifier = WSMappingHelper.GetStringValueFromCmisProperty(tmpObj.properties.Items.ToList(), "zsdms:organisatieidentificatie");
+            addressIdentifier = WSMappingHelper.GetStringValueFromCmisProperty(cmisObject.properties.Items.ToList(), "zsdms:organisatieidentificatie");
             if (!string.IsNullOrWhiteSpace(addressIdentifier))
             {
                 Logger.Debug("zsdms:organisatieidentificatie :" + addressIdentifier);
@@ -921,7 +921,7 @@ namespace Dorneno.Integrations.CMIS.Extension
                 return addressType;
             }
 
-            addressIdentifier = WSMappingHelper.GetStringValueFromCmisProperty(tmpObj.properties.Items.ToList(), "zsdms:vestigingsNummer");
+            addressIdentifier = WSMappingHelper.GetStringValueFromCmisProperty(cmisObject.properties.Items.ToList(), "zsdms:vestigingsNummer");
             if (!string.IsNullOrWhiteSpace(addressIdentifier))
             {
                 Logger.Debug("zsdms:vestigingsNummer :" + addressIdentifier);
