@@ -54,13 +54,13 @@ namespace Dorneno.Integrations.CMIS.Extension
             if (entity.ExtendedProperties != null)
             {
 
-                var eventAddressType = entity.ExtendedProperties.ToList().Find(m => m.Name == "InitiatorType")
+                var initiatorTypeProperty = entity.ExtendedProperties.ToList().Find(m => m.Name == "InitiatorType")
                       as ExtendedPropertyStringValue;
-                if (eventAddressType != null)
+                if (initiatorTypeProperty != null)
                 {
-                    if (!string.IsNullOrWhiteSpace(eventAddressType.Value))
+                    if (!string.IsNullOrWhiteSpace(initiatorTypeProperty.Value))
                     {
-                        initiatorType = (InitiatorTypeEnum)Enum.Parse(typeof(InitiatorTypeEnum), eventAddressType.Value);
+                        initiatorType = (InitiatorTypeEnum)Enum.Parse(typeof(InitiatorTypeEnum), initiatorTypeProperty.Value);
                     }
 
                     Logger.DebugFormat("AddressBookType Found : {0}", initiatorType.ToString());
@@ -136,11 +136,11 @@ namespace Dorneno.Integrations.CMIS.Extension
             };
         }
 
-        private static List<cmisProperty> ProcessAddressDetails(Case _case, InitiatorTypeEnum eBookTypeEnum)
+        private static List<cmisProperty> ProcessAddressDetails(Case _case, InitiatorTypeEnum initiatorType)
         {
             var cmisProperty = new List<cmisProperty>();
-            Logger.DebugFormat("AddressBookTypeEnum :{0}", eBookTypeEnum.ToString());
-            switch (eBookTypeEnum)
+            Logger.DebugFormat("AddressBookTypeEnum :{0}", initiatorType.ToString());
+            switch (initiatorType)
             {
                 case InitiatorTypeEnum.BSN:
 
@@ -149,10 +149,10 @@ namespace Dorneno.Integrations.CMIS.Extension
                     cmisProperty.Add(bsn);
                     cmisProperty.Add(WSMappingHelper.CreateCmisPropertyAsString(_case, "InitiatorNamePrefix", isExtendedProperty: true));
                     cmisProperty.Add(WSMappingHelper.CreateCmisPropertyAsString(_case, "InitiatorName",
-                     eBookTypeEnum, isExtendedProperty: true));
+                     initiatorType, isExtendedProperty: true));
 
                     cmisProperty.Add(WSMappingHelper.CreateCmisPropertyAsString(_case, "InitiatorLastname",
-                   eBookTypeEnum, isExtendedProperty: true));
+                   initiatorType, isExtendedProperty: true));
                     cmisProperty.Add(WSMappingHelper.CreateCmisPropertyAsString(_case, "InitiatorPrefix", isExtendedProperty: true));
                     break;
                 case InitiatorTypeEnum.ANP:
@@ -161,10 +161,10 @@ namespace Dorneno.Integrations.CMIS.Extension
                     cmisProperty.Add(anp);
                     cmisProperty.Add(WSMappingHelper.CreateCmisPropertyAsString(_case, "InitiatorNamePrefix", isExtendedProperty: true));
                     cmisProperty.Add(WSMappingHelper.CreateCmisPropertyAsString(_case, "InitiatorName",
-                  eBookTypeEnum, isExtendedProperty: true));
+                  initiatorType, isExtendedProperty: true));
 
                     cmisProperty.Add(WSMappingHelper.CreateCmisPropertyAsString(_case, "InitiatorLastname",
-                   eBookTypeEnum, isExtendedProperty: true));
+                   initiatorType, isExtendedProperty: true));
                     cmisProperty.Add(WSMappingHelper.CreateCmisPropertyAsString(_case, "InitiatorPrefix", isExtendedProperty: true));
                     break;
                 case InitiatorTypeEnum.NNP:
@@ -172,30 +172,30 @@ namespace Dorneno.Integrations.CMIS.Extension
                     nnp.value = WSMappingHelper.CreateCmisPropertyAsString(_case, "InitiatorID", isExtendedProperty: true)?.value;
                     cmisProperty.Add(nnp);
                     cmisProperty.Add(WSMappingHelper.CreateCmisPropertyAsString(_case, "InitiatorName",
-                      eBookTypeEnum, isExtendedProperty: true));
+                      initiatorType, isExtendedProperty: true));
 
                     cmisProperty.Add(WSMappingHelper.CreateCmisPropertyAsString(_case, "InitiatorLastname",
-                   eBookTypeEnum, isExtendedProperty: true));
+                   initiatorType, isExtendedProperty: true));
                     break;
                 case InitiatorTypeEnum.ANN:
                     var ANNNum = WSMappingHelper.GetcmisStringProperty("zsdms:ann.identificatie");
                     ANNNum.value = WSMappingHelper.CreateCmisPropertyAsString(_case, "InitiatorID", isExtendedProperty: true)?.value;
                     cmisProperty.Add(ANNNum);
                     cmisProperty.Add(WSMappingHelper.CreateCmisPropertyAsString(_case, "InitiatorName",
-                     eBookTypeEnum, isExtendedProperty: true));
+                     initiatorType, isExtendedProperty: true));
 
                     cmisProperty.Add(WSMappingHelper.CreateCmisPropertyAsString(_case, "InitiatorLastname",
-                   eBookTypeEnum, isExtendedProperty: true));
+                   initiatorType, isExtendedProperty: true));
                     break;
                 case InitiatorTypeEnum.VES:
                     var VESNum = WSMappingHelper.GetcmisStringProperty("zsdms:vestigingsNummer");
                     VESNum.value = WSMappingHelper.CreateCmisPropertyAsString(_case, "InitiatorID", isExtendedProperty: true)?.value;
                     cmisProperty.Add(VESNum);
                     cmisProperty.Add(WSMappingHelper.CreateCmisPropertyAsString(_case, "InitiatorName",
-                     eBookTypeEnum, isExtendedProperty: true));
+                     initiatorType, isExtendedProperty: true));
 
                     cmisProperty.Add(WSMappingHelper.CreateCmisPropertyAsString(_case, "InitiatorLastname",
-                   eBookTypeEnum, isExtendedProperty: true));
+                   initiatorType, isExtendedProperty: true));
                     break;
                 case InitiatorTypeEnum.MDW:
                     var MDWIdentification = WSMappingHelper.GetcmisStringProperty("zsdms:medewerkeridentificatie");
@@ -212,17 +212,17 @@ namespace Dorneno.Integrations.CMIS.Extension
             return cmisProperty;
         }
 
-        private static void AddExtendedProperty(ref Case tmpcase, InitiatorTypeEnum eBookTypeEnum, string addressIdentifier)
+        private static void AddExtendedProperty(ref Case caseEntity, InitiatorTypeEnum initiatorType, string addressIdentifier)
         {
             Logger.Debug("AddExtendedProperty : Start");
 
             var extendedPropertyStringValue = new ExtendedPropertyStringValue
             {
                 Name = "InitiatorType",
-                Value = eBookTypeEnum.ToString()
+                Value = initiatorType.ToString()
             };
             Logger.DebugFormat("Extended Property: Name = {0}, Value = {1} ", extendedPropertyStringValue.Name, extendedPropertyStringValue.Value);
-            var lstExtPropValues = tmpcase.ExtendedProperties.ToList();
+            var lstExtPropValues = caseEntity.ExtendedProperties.ToList();
             lstExtPropValues.Add(extendedPropertyStringValue);
 
             //Add AddressIdentifier
@@ -232,7 +232,7 @@ namespace Dorneno.Integrations.CMIS.Extension
                 Value = addressIdentifier
             };
             lstExtPropValues.Add(extendedPropertyStringValue);
-            tmpcase.ExtendedProperties = lstExtPropValues;
+            caseEntity.ExtendedProperties = lstExtPropValues;
             Logger.DebugFormat("Extended Property: Name = {0}, Value = {1} ", extendedPropertyStringValue.Name, extendedPropertyStringValue.Value);
             Logger.Debug("AddExtendedProperty : End");
         }

@@ -140,12 +140,12 @@ namespace Dorneno.Integrations.CMIS.Extension
         private static cmisObjectType SetCustomDateProperties(cmisObjectType cmisObject)
         {
             List<cmisProperty> cmisProperties = cmisObject.properties.Items.ToList();
-            var mdt = WSMappingHelper.GetDateTimeValueFromCmisProperty(cmisProperties, "cmis:startDate");
-            var smdt = WSMappingHelper.GetDateTimeValueFromCmisProperty(cmisProperties, "cmis:endDate");
+            var startDate = WSMappingHelper.GetDateTimeValueFromCmisProperty(cmisProperties, "cmis:startDate");
+            var endDate = WSMappingHelper.GetDateTimeValueFromCmisProperty(cmisProperties, "cmis:endDate");
 
-            var meetingDate = mdt.ToString().Split(' ')[0];
-            var start = mdt.ToString("HH:mm:ss");
-            var end = smdt.ToString("HH:mm:ss");
+            var meetingDate = startDate.ToString().Split(' ')[0];
+            var start = startDate.ToString("HH:mm:ss");
+            var end = endDate.ToString("HH:mm:ss");
 
             cmisProperties.Add(WSMappingHelper.createCmisStringProperty("StartTime", "join:startTime", start));
             cmisProperties.Add(WSMappingHelper.createCmisStringProperty("EndTime", "join:endTime", end));

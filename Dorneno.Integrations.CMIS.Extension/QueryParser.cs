@@ -15,9 +15,9 @@ namespace Dorneno.Integrations.CMIS.Extension
         [field: ThreadStatic]
         public static string ObjectType { get; set; }
 
-        static string ReformatObjectIds(string propName, string str)
+        static string ReformatObjectIds(string propName, string operand)
         {
-            var queryString = str
+            var queryString = operand
                             .Replace("CASE_", string.Empty)
                             .Replace("CASETYPE_", string.Empty)
                             .Replace("DOCUMENT_", string.Empty);
