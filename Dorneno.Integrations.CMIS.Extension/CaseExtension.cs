@@ -97,7 +97,7 @@ namespace Dorneno.Integrations.CMIS.Extension
             lstCmisProperties.Add(WSMappingHelper.CreateCmisPropertyObjectTypeId("zsdms:zaakFolder"));
             lstCmisProperties.Add(WSMappingHelper.CreateCmisExternalIdAsString(entity, "ExternalId", false));
             lstCmisProperties.Add(WSMappingHelper.CreateCmisPropertyName(entity.Identifier));
-            lstCmisProperties.Add(WSMappingHelper.CreateCmisPropertyParentId($"{"CASETYPE"}_{parentId}"));
+            lstCmisProperties.Add(WSMappingHelper.CreateCmisPropertyParentId($"{Constants.PREFIX_CASETYPE}_{parentId}"));
             lstCmisProperties.Add(WSMappingHelper.CreateCmisPropertyAsDateTime(entity, "LastModifiedDate", false));
             lstCmisProperties.Add(WSMappingHelper.CreateCmisPropertyAsDateTime(entity, "StartDate", false));
             lstCmisProperties.Add(WSMappingHelper.CreateCmisPropertyAsDateTime(entity, "EndDate", false));
