@@ -23,7 +23,7 @@ namespace Dorneno.Integrations.CMIS.Extension
         public static string Organisatieidentificatie = "zsdms:organisatieidentificatie";
         public static string Inpbsn = "zsdms:inp.bsn";
         public static string Anpidentificatie = "zsdms:anp.identificatie";
-        public static string Innnnpld = "zsdms:inn.nnpId";
+        public static string InnNnpId = "zsdms:inn.nnpId";
         public static string Annidentificatie = "ann.identificatie";
         public static string VestigingsNummer = "zsdms:vestigingsNummer";
         public static string Handelsnaam = "zsdms:handelsnaam";
